@@ -129,6 +129,9 @@ namespace LORREVEX.Framework
                 thread.IsBackground = true;
                 thread.Start();
                 created.WaitOne();
+                // Under Mono, Load runs while the handle is still being made, before the window
+                // knows its thread: wait until calls from here are marshalled to that thread.
+                SpinWait.SpinUntil(() => error != null || mainForm.InvokeRequired || !thread.IsAlive);
             }
             if (error != null)
             {
