@@ -487,8 +487,9 @@ namespace LORREVEX.Forms
 
             if (sendMessage.Length > 0)
             {
-                // Spaces next to semicolons are removed, repeating until none are left. The text
-                // is then split on ';' with empty entries dropped, so ";;" yields no extra part.
+                // Spaces next to semicolons are removed (the semicolons stay), repeating until none
+                // are left, so "3F; 60" gives "3F;60". The text is then split on ';' with empty
+                // entries dropped, so ";;" yields no extra part.
                 sendMessage = RemoveAll(sendMessage, "; ");
                 sendMessage = RemoveAll(sendMessage, " ;");
                 string[] sendMessageItems = sendMessage.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
@@ -502,7 +503,7 @@ namespace LORREVEX.Forms
         private static string RemoveAll(string inputMessage, string value)
         {
             while (inputMessage.IndexOf(value) >= 0)
-                inputMessage = inputMessage.Replace(value, string.Empty);
+                inputMessage = inputMessage.Replace(value, value.Trim());
             return inputMessage;
         }
 

@@ -244,8 +244,9 @@ namespace LORREVEX.Forms
             }
 
             // A page holds 264 bytes, written as four 66-byte chunks at addresses 0, 66, 132 and
-            // 198. 198 is 0xC6, so the flush flag is set only on a page's last chunk.
-            WriteEEPROMPage(address, page, buffer1, address == 0xC6);
+            // 198. 198 is 0xC6, so the flush flag is set on a page's last chunk, and on the
+            // firmware's last chunk, so a partial last page is programmed too.
+            WriteEEPROMPage(address, page, buffer1, address == 0xC6 || pos == firmware.Count);
             // Polls until the status reads 0x94, for at most 100 tries with a 1 ms sleep between
             // them. Reaching 100 tries counts as a failed write.
             while ((ReadEEPROMStatus() != 0x94) && (++timeout < 100))
