@@ -2021,7 +2021,7 @@ namespace LORREVEX.Forms
 					UpdateBitmap();
 					UpdateDataGrid();
 					UpdateDataDisplay();
-					// Saves to the options right after every edit. CSV import does not do this.
+					// Saves to the options right after every edit, as CSV import does.
 					CopyBitmapToOptions();
 				}
 			}
@@ -2915,6 +2915,7 @@ namespace LORREVEX.Forms
 				UpdateBitmap();
 				UpdateDataGrid();
 				UpdateDataDisplay();
+				CopyBitmapToOptions();
 			}
 		}
 
