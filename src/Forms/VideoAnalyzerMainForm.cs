@@ -352,9 +352,9 @@ namespace LORREVEX.Forms
 
         for (int i = 0; i < response.Length; i++)
         {
-            // An 'X' in the expected response matches any character. Only the first reply string
-            // is checked.
-            if (response[i] != 'X' && response[i] != result[0][i])
+            // An 'X' in the expected response matches any character, but not a missing one. Only
+            // the first reply string is checked.
+            if (response[i] != 'X' && (i >= result[0].Length || response[i] != result[0][i]))
             {
                 throw new Exception(comment + " error");
             }

@@ -35,9 +35,9 @@ namespace VideoAnalyzer.Tests
             {
                 program.Run(form =>
                 {
-                    // Communication inactive: the update fails at its first command.
+                    // Communication inactive: the update stops at its first command.
                     form.Communication.CommunicationOptions.Active = false;
-                    Assert.NotNull(CommunicationTests.Call(form, "UpdateFirmware", firmware));
+                    Assert.Equal("Unlock error", CommunicationTests.Call(form, "UpdateFirmware", firmware).Message);
                     form.Communication.CommunicationOptions.Active = true;
                     Assert.NotEqual(firmware, ReadFlash(form.Communication, firmware.Length));
 

@@ -13,12 +13,12 @@ namespace VideoAnalyzer.Tests
 {
     public class GeneratorTests
     {
-        private static readonly Color[] Bars = { Color.Red, Color.Lime, Color.Blue, Color.White, Color.Black, Color.Yellow, Color.Cyan, Color.Magenta };
+        internal static readonly Color[] Bars = { Color.Red, Color.Lime, Color.Blue, Color.White, Color.Black, Color.Yellow, Color.Cyan, Color.Magenta };
 
         /// <summary>
         /// An 80 x 2 bitmap of the eight bars, 10 px each; the Generator tiles it over 720 columns.
         /// </summary>
-        private static string MakeBars()
+        internal static string MakeBars()
         {
             string path = Temp(".bmp");
             using (Bitmap bitmap = new Bitmap(80, 2))
