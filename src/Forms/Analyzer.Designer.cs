@@ -266,6 +266,7 @@ namespace LORREVEX.Forms
 			this.dataDisplay.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dataDisplay.DrawTitle = true;
 			this.dataDisplay.GridColor = System.Drawing.Color.Gray;
+			this.dataDisplay.HoricontalScaleColor = System.Drawing.Color.LightYellow;
 			this.dataDisplay.HoricontalGridLines = new int[] {
 			7,
 			7,
@@ -274,6 +275,7 @@ namespace LORREVEX.Forms
 			this.dataDisplay.TabIndex = 0;
 			this.dataDisplay.TimeUnit = "Col.";
 			this.dataDisplay.TitleColor = System.Drawing.Color.LightGreen;
+			this.dataDisplay.VerticalScaleColor = System.Drawing.Color.LightSkyBlue;
 			this.dataDisplay.VerticalGridLines = new int[] {
 			9,
 			9,

@@ -276,19 +276,25 @@ namespace LORREVEX.Framework.Forms
             using (Form helpForm = new Form
             {
                 Text = AssemblyTitle + " Help",
-                Size = new Size(520, 420),
-                StartPosition = FormStartPosition.CenterParent,
+                Size = new Size(560, 460),
+                StartPosition = FormStartPosition.Manual,
+                Location = new Point(Left + 20, Top + 40),
                 ShowInTaskbar = false
             })
             {
-                helpForm.Controls.Add(new TextBox
+                TextBox textBox = new TextBox
                 {
                     Multiline = true,
                     ReadOnly = true,
                     ScrollBars = ScrollBars.Both,
+                    WordWrap = false,
                     Dock = DockStyle.Fill,
+                    Font = new Font(FontFamily.GenericMonospace, 9f),
                     Text = Program.Help == null ? string.Empty : Encoding.UTF8.GetString(Program.Help).Replace("\r\n", "\n").Replace("\n", Environment.NewLine)
-                });
+                };
+                helpForm.Controls.Add(textBox);
+                helpForm.Shown += delegate { textBox.Select(0, 0); };
+                textBox.KeyDown += (s, args) => { if (args.KeyCode == Keys.Escape) helpForm.Close(); };
                 helpForm.ShowDialog(this);
             }
         }

@@ -219,17 +219,14 @@ namespace LORREVEX.Framework.Options
             // buttonPanel
             // 
             buttonPanel.Dock = DockStyle.Bottom;
-            buttonPanel.Height = 40;
+            buttonPanel.Size = new System.Drawing.Size(624, 40);
             buttonPanel.Controls.Add(okButton);
             buttonPanel.Controls.Add(cancelButton);
-            buttonPanel.Resize += delegate
-            {
-                cancelButton.Location = new System.Drawing.Point(buttonPanel.Width - 87, 8);
-                okButton.Location = new System.Drawing.Point(buttonPanel.Width - 168, 8);
-            };
             // 
             // okButton
             // 
+            okButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            okButton.Location = new System.Drawing.Point(456, 8);
             okButton.Name = "okButton";
             okButton.Size = new System.Drawing.Size(75, 23);
             okButton.Text = "OK";
@@ -237,6 +234,8 @@ namespace LORREVEX.Framework.Options
             // 
             // cancelButton
             // 
+            cancelButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            cancelButton.Location = new System.Drawing.Point(537, 8);
             cancelButton.Name = "cancelButton";
             cancelButton.Size = new System.Drawing.Size(75, 23);
             cancelButton.Text = "Cancel";
