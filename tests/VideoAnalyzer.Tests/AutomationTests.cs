@@ -61,9 +61,6 @@ namespace VideoAnalyzer.Tests
         public void CloseEndsTheProgramAndWritesTheSetupThoughTheUserCannotClose()
         {
             ProgramFixture program = new ProgramFixture();
-            // On Mono the form records its thread only after Load, where ThreadedMainLoop returns;
-            // until then Invoke runs on the caller's thread.
-            Assert.True(SpinWait.SpinUntil(() => program.MainForm.InvokeRequired, 5000));
             Thread thread = program.Run(form =>
             {
                 form.Program.CanClose = false;

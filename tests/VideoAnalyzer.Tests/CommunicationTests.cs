@@ -70,8 +70,7 @@ namespace VideoAnalyzer.Tests
         }
 
         /// <summary>
-        /// Starts with communication active and waits for the status line, so the windows are
-        /// settled (right after start Mono may run a Run action on the test's own thread).
+        /// Starts with communication active and waits for the status line.
         /// </summary>
         internal static ProgramFixture Start(string status = "Port open (VA-1.00)")
         {
