@@ -13,15 +13,14 @@ namespace LORREVEX.Framework.Logger
     public class Logger
     {
         private readonly object syncRoot = new object();
+        private readonly string fileName;
 
         public Logger(string fileName)
         {
-            FileName = fileName;
+            this.fileName = fileName;
             TraceLevel = TraceLevel.Normal;
             LogLevel = LogLevel.Info;
         }
-
-        public string FileName { get; private set; }
 
         public TraceLevel TraceLevel { get; set; }
 
@@ -48,7 +47,7 @@ namespace LORREVEX.Framework.Logger
             {
                 try
                 {
-                    File.AppendAllText(FileName, text + Environment.NewLine);
+                    File.AppendAllText(fileName, text + Environment.NewLine);
                 }
                 catch (IOException)
                 {
