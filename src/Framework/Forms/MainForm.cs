@@ -140,15 +140,18 @@ namespace LORREVEX.Framework.Forms
             card.ShowInTaskbar = false;
             card.FormClosing += CardFormClosing;
             card.VisibleChanged += delegate { menuItem.Checked = card.Visible; };
-            menuItem.Click += delegate
-            {
-                if (!card.IsDisposed)
-                {
-                    card.Visible = !card.Visible;
-                }
-            };
+            // The item serves the card of the current setup; it is subscribed once.
+            menuItem.Tag = card;
+            menuItem.Click -= DockMenuItemClick;
+            menuItem.Click += DockMenuItemClick;
             card.Show(this);
             menuItem.Checked = card.Visible;
+        }
+
+        private static void DockMenuItemClick(object sender, EventArgs e)
+        {
+            Card card = (Card)((ToolStripMenuItem)sender).Tag;
+            card.Visible = !card.Visible;
         }
 
         private static void CardFormClosing(object sender, FormClosingEventArgs e)
@@ -169,19 +172,12 @@ namespace LORREVEX.Framework.Forms
         }
 
         /// <summary>
-        /// Deinitializes every card, or closes them all.
+        /// Lets every card release what it holds; a failure is logged.
         /// </summary>
-        private void CloseCards(bool close)
+        private void DeinitializeCards()
         {
             foreach (Card card in cards)
             {
-                if (close)
-                {
-                    card.FormClosing -= CardFormClosing;
-                    card.Close();
-                    card.Dispose();
-                    continue;
-                }
                 try
                 {
                     card.Deinitialize();
@@ -191,10 +187,17 @@ namespace LORREVEX.Framework.Forms
                     Logger.Log(GetType().ToString(), LogLevel.Error, ex);
                 }
             }
-            if (close)
+        }
+
+        private void CloseCards()
+        {
+            foreach (Card card in cards)
             {
-                cards.Clear();
+                card.FormClosing -= CardFormClosing;
+                card.Close();
+                card.Dispose();
             }
+            cards.Clear();
         }
 
         #endregion
@@ -206,8 +209,8 @@ namespace LORREVEX.Framework.Forms
         /// </summary>
         public void ApplySetup(string setup)
         {
-            CloseCards(false);
-            CloseCards(true);
+            DeinitializeCards();
+            CloseCards();
             Options = (OptionsData)OptionsBase.LoadFromString(setup, Program.OptionsType);
             ApplyLoggerOptions();
             InitializeForms();
@@ -247,9 +250,9 @@ namespace LORREVEX.Framework.Forms
             if (!e.Cancel && Program != null)
             {
                 // The setup is written before the cards are closed, while they still hold it.
-                CloseCards(false);
+                DeinitializeCards();
                 Options.SaveToFile(SetupFileName);
-                CloseCards(true);
+                CloseCards();
             }
         }
 
