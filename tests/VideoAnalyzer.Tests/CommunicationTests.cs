@@ -213,5 +213,34 @@ namespace VideoAnalyzer.Tests
                 Environment.SetEnvironmentVariable("FTDI_DEVICES", saved);
             }
         }
+
+        [Fact]
+        public void AnalyzerItemServesTheAnalyzerOfALaterSetup()
+        {
+            string saved = Environment.GetEnvironmentVariable("FTDI_DEVICES");
+            Environment.SetEnvironmentVariable("FTDI_DEVICES", "B.160.010.0001 Video Generator;B.160.010.0002 Video Analyzer");
+            try
+            {
+                using (ProgramFixture program = new ProgramFixture(options => { options.CommunicationOptions.Active = true; options.CommunicationOptions.Ident = "B.160.010.0001"; }))
+                {
+                    program.Run(form =>
+                    {
+                        ToolStripMenuItem analyzerItem = Field<ToolStripMenuItem>(form, "analyzerToolStripMenuItem");
+                        Assert.False(analyzerItem.Enabled);
+                        LORREVEX.Options.VideoAnalyzerOptionsData options = (LORREVEX.Options.VideoAnalyzerOptionsData)form.Options;
+                        options.CommunicationOptions.Ident = "B.160.010.0002";
+                        form.ApplySetup(options.SaveToString());
+                        Assert.True(analyzerItem.Enabled);
+                        form.Analyzer.Hide();
+                        analyzerItem.PerformClick();
+                        Assert.True(form.Analyzer.Visible);
+                    });
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("FTDI_DEVICES", saved);
+            }
+        }
     }
 }

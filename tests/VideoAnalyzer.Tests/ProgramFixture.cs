@@ -24,7 +24,7 @@ namespace VideoAnalyzer.Tests
             }
             else if (!File.Exists(SetupFile))
             {
-                File.WriteAllText(SetupFile, new VideoAnalyzerOptionsData().SaveToString());
+                new VideoAnalyzerOptionsData().SaveToFile(SetupFile);
             }
             MainForm = (VideoAnalyzerMainForm)new VideoAnalyzerProgram(new[] { SetupFile }).ThreadedMainLoop();
         }

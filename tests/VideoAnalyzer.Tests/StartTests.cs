@@ -36,6 +36,8 @@ namespace VideoAnalyzer.Tests
                     listView.Columns[0].Width = 123;
                 });
             }
+            // A reader that follows the XML declaration takes the file's bytes as they are written.
+            new System.Xml.XmlDocument().Load(setupFile);
             VideoAnalyzerOptionsData saved = (VideoAnalyzerOptionsData)LORREVEX.Framework.Options.OptionsBase.LoadFromFile(setupFile, typeof(VideoAnalyzerOptionsData));
             Assert.Equal(4, saved.GeneratorParameter.Output);
             using (ProgramFixture program = new ProgramFixture(setupFile: setupFile))

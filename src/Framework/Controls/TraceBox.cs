@@ -92,7 +92,12 @@ namespace LORREVEX.Framework.Controls
                 {
                     color = SystemColors.HighlightText;
                 }
-                TextRenderer.DrawText(e.Graphics, item.ToString(), e.Font, e.Bounds, color, TextFormatFlags.Left | TextFormatFlags.NoPrefix);
+                // Only as many characters as the line's width can show are drawn (none is narrower than
+                // 2 px): the list repaints every shown line for each line added, and drawing the whole of
+                // a long line made each added line slower than the one before.
+                string text = item.ToString();
+                text = text.Substring(0, Math.Min(text.Length, Math.Max(0, e.Bounds.Width / 2)));
+                TextRenderer.DrawText(e.Graphics, text, e.Font, e.Bounds, color, TextFormatFlags.Left | TextFormatFlags.NoPrefix);
             }
         }
     }

@@ -140,8 +140,9 @@ namespace LORREVEX.Framework.Forms
             card.ShowInTaskbar = false;
             card.FormClosing += CardFormClosing;
             card.VisibleChanged += delegate { menuItem.Checked = card.Visible; };
-            // The item serves the card of the current setup; it is subscribed once.
+            // The item serves the card of the current setup and is enabled for it; it is subscribed once.
             menuItem.Tag = card;
+            menuItem.Enabled = true;
             menuItem.Click -= DockMenuItemClick;
             menuItem.Click += DockMenuItemClick;
             card.Show(this);

@@ -22,7 +22,10 @@ namespace LORREVEX.Framework.Options
         {
             string directory = Path.GetDirectoryName(Path.GetFullPath(path));
             Directory.CreateDirectory(directory);
-            File.WriteAllText(path, SaveToString());
+            using (FileStream stream = File.Create(path))
+            {
+                new XmlSerializer(GetType()).Serialize(stream, this);
+            }
         }
 
         /// <summary>
