@@ -96,7 +96,7 @@ namespace LORREVEX.Framework.Controls
                 // 2 px): the list repaints every shown line for each line added, and drawing the whole of
                 // a long line made each added line slower than the one before.
                 string text = item.ToString();
-                text = text.Substring(0, Math.Min(text.Length, Math.Max(0, e.Bounds.Width / 2)));
+                text = text.Substring(0, Math.Min(text.Length, e.Bounds.Width / 2));
                 TextRenderer.DrawText(e.Graphics, text, e.Font, e.Bounds, color, TextFormatFlags.Left | TextFormatFlags.NoPrefix);
             }
         }
