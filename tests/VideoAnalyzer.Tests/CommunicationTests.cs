@@ -84,6 +84,23 @@ namespace VideoAnalyzer.Tests
             return program;
         }
 
+        /// <summary>
+        /// Runs the action with FTDI_DEVICES set to the device list, then restores it.
+        /// </summary>
+        private static void WithDevices(string devices, Action action)
+        {
+            string saved = Environment.GetEnvironmentVariable("FTDI_DEVICES");
+            Environment.SetEnvironmentVariable("FTDI_DEVICES", devices);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("FTDI_DEVICES", saved);
+            }
+        }
+
         #endregion
 
         [Fact]
@@ -193,9 +210,7 @@ namespace VideoAnalyzer.Tests
         [InlineData(";", "Port closed", false)]
         public void DevicesPresentDecideTheWindows(string devices, string status, bool onlyGenerator)
         {
-            string saved = Environment.GetEnvironmentVariable("FTDI_DEVICES");
-            Environment.SetEnvironmentVariable("FTDI_DEVICES", devices);
-            try
+            WithDevices(devices, () =>
             {
                 using (ProgramFixture program = Start(status))
                 {
@@ -207,19 +222,13 @@ namespace VideoAnalyzer.Tests
                         Assert.Equal(!onlyGenerator, Field<ToolStripMenuItem>(form, "analyzerToolStripMenuItem").Enabled);
                     });
                 }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("FTDI_DEVICES", saved);
-            }
+            });
         }
 
         [Fact]
         public void AnalyzerItemServesTheAnalyzerOfALaterSetup()
         {
-            string saved = Environment.GetEnvironmentVariable("FTDI_DEVICES");
-            Environment.SetEnvironmentVariable("FTDI_DEVICES", "B.160.010.0001 Video Generator;B.160.010.0002 Video Analyzer");
-            try
+            WithDevices("B.160.010.0001 Video Generator;B.160.010.0002 Video Analyzer", () =>
             {
                 using (ProgramFixture program = new ProgramFixture(options => { options.CommunicationOptions.Active = true; options.CommunicationOptions.Ident = "B.160.010.0001"; }))
                 {
@@ -236,11 +245,7 @@ namespace VideoAnalyzer.Tests
                         Assert.True(form.Analyzer.Visible);
                     });
                 }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("FTDI_DEVICES", saved);
-            }
+            });
         }
     }
 }
