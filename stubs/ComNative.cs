@@ -27,6 +27,7 @@ namespace LORREVEX.Framework.ComServer
     /// </summary>
     public enum REGCLS : uint
     {
+        MULTIPLEUSE = 1,
         SUSPENDED = 4
     }
 
@@ -49,13 +50,15 @@ namespace LORREVEX.Framework.ComServer
 
         /// <summary>
         /// A registered class object; a suspended one is not handed out until
-        /// CoResumeClassObjects.
+        /// CoResumeClassObjects, and one not registered for multiple use only once.
         /// </summary>
         private sealed class Registration
         {
             public Guid ClassId;
             public IClassFactory Factory;
             public bool Suspended;
+            public bool MultipleUse;
+            public bool Used;
         }
 
         private static readonly object syncRoot = new object();
@@ -77,7 +80,8 @@ namespace LORREVEX.Framework.ComServer
                 {
                     ClassId = rclsid,
                     Factory = pUnk,
-                    Suspended = (flags & REGCLS.SUSPENDED) != 0
+                    Suspended = (flags & REGCLS.SUSPENDED) != 0,
+                    MultipleUse = (flags & REGCLS.MULTIPLEUSE) != 0
                 });
                 Monitor.PulseAll(syncRoot);
             }
@@ -110,7 +114,9 @@ namespace LORREVEX.Framework.ComServer
 
         /// <summary>
         /// The client's side: the class object registered for the class id, once it is resumed.
-        /// Waits for the server to register it; none in time throws CO_E_SERVER_EXEC_FAILURE.
+        /// Waits for the server to register it; none in time throws CO_E_SERVER_EXEC_FAILURE. A
+        /// single-use class object is hidden once a client has it, as COM would start another
+        /// server for the next client.
         /// </summary>
         public static IClassFactory CoGetClassObject(Guid rclsid)
         {
@@ -121,8 +127,9 @@ namespace LORREVEX.Framework.ComServer
                 {
                     foreach (Registration registration in registrations.Values)
                     {
-                        if (registration.ClassId == rclsid && !registration.Suspended)
+                        if (registration.ClassId == rclsid && !registration.Suspended && !registration.Used)
                         {
+                            registration.Used = !registration.MultipleUse;
                             return registration.Factory;
                         }
                     }

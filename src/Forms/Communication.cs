@@ -19,6 +19,7 @@ namespace LORREVEX.Forms
     {
         private readonly CommunicationOptions communicationOptions;
         private FtdiHardware port;
+        private readonly object communicationLock = new object();
         private bool io;
         private string writeMessageResponse = string.Empty;
         private string firmware = string.Empty;
@@ -211,78 +212,83 @@ namespace LORREVEX.Forms
             string[] result = new string[sendMessage.Length];
             for (int i = 0; i < sendMessage.Length; i++) result[i] = string.Empty;
 
-            if (communicationOptions.Active)
+            // The port is held from the first write to the last reply, so the status timer cannot
+            // take a reply meant for a send on another thread.
+            lock (communicationLock)
             {
-                string message;
-                try
+                if (communicationOptions.Active)
                 {
-                    // A single message is used without trimming. The parts of a multi-part message
-                    // are trimmed.
-                    if (sendMessage.Length == 1)
+                    string message;
+                    try
                     {
-                        if (sendMessage[0].Length < 2)
+                        // A single message is used without trimming. The parts of a multi-part message
+                        // are trimmed.
+                        if (sendMessage.Length == 1)
                         {
-                            throw new Exception("Invalid command " + sendMessage[0]);
+                            if (sendMessage[0].Length < 2)
+                            {
+                                throw new Exception("Invalid command " + sendMessage[0]);
+                            }
+                            message = sendMessage[0].Substring(0, 2);
+                            Logging(traceLevel, message, sendMessage[0].Substring(2), true, comment, false);
                         }
-                        message = sendMessage[0].Substring(0, 2);
-                        Logging(traceLevel, message, sendMessage[0].Substring(2), true, comment, false);
+                        else
+                        {
+                            for (int i = 0; i < sendMessage.Length; i++)
+                            {
+                                string part = sendMessage[i].Trim();
+                                if (part.Length < 2)
+                                {
+                                    throw new Exception("Invalid command " + part);
+                                }
+                                message = part.Substring(0, 2);
+                                // Parts are tagged "Part0", "Part1" and so on, or "comment.Part0" when
+                                // a comment is given.
+                                string comment2 = (comment == string.Empty ? "Part" : comment + ".Part") + i;
+                                Logging(traceLevel, message, part.Substring(2), true, comment2, false);
+                            }
+                        }
+                        // Every part is checked and logged before anything goes out. One invalid part
+                        // throws and nothing is written.
+                        Send(sendMessage, clearBeforeSend, checkConnectBeforeSend);
                     }
-                    else
+                    catch (Exception ex)
+                    {
+                        // The log box is touched only from the UI thread. The exception is always
+                        // rethrown.
+                        if (!InvokeRequired) AddExceptionToLogTextBox(ex.Message);
+                        throw;
+                    }
+
+                    if (ack)
                     {
                         for (int i = 0; i < sendMessage.Length; i++)
                         {
-                            string part = sendMessage[i].Trim();
-                            if (part.Length < 2)
+                            string sendMessageItem = sendMessage[i];
+                            // Replies are read in the same order as the parts were sent, one line per
+                            // part. Each reply must start with the two-character command it answers;
+                            // case is ignored.
+                            message = sendMessageItem.Substring(0, 2); //Erste zwei Zeichen entsprechen der gesendeten Message
+                            string comment2 = sendMessage.Length == 1 ? comment : (comment == string.Empty ? "Part" : comment + ".Part") + i;
+                            result[i] = Receive(traceLevel, comment2, true, false);
+
+                            if (result[i].Length < 2)
                             {
-                                throw new Exception("Invalid command " + part);
+                                throw new SendAchnowledgeException("Invalid or empty response command: " + result[i]);
                             }
-                            message = part.Substring(0, 2);
-                            // Parts are tagged "Part0", "Part1" and so on, or "comment.Part0" when
-                            // a comment is given.
-                            string comment2 = (comment == string.Empty ? "Part" : comment + ".Part") + i;
-                            Logging(traceLevel, message, part.Substring(2), true, comment2, false);
-                        }
-                    }
-                    // Every part is checked and logged before anything goes out. One invalid part
-                    // throws and nothing is written.
-                    Send(sendMessage, clearBeforeSend, checkConnectBeforeSend);
-                }
-                catch (Exception ex)
-                {
-                    // The log box is touched only from the UI thread. The exception is always
-                    // rethrown.
-                    if (!InvokeRequired) AddExceptionToLogTextBox(ex.Message);
-                    throw;
-                }
-
-                if (ack)
-                {
-                    for (int i = 0; i < sendMessage.Length; i++)
-                    {
-                        string sendMessageItem = sendMessage[i];
-                        // Replies are read in the same order as the parts were sent, one line per
-                        // part. Each reply must start with the two-character command it answers;
-                        // case is ignored.
-                        message = sendMessageItem.Substring(0, 2); //Erste zwei Zeichen entsprechen der gesendeten Message
-                        string comment2 = sendMessage.Length == 1 ? comment : (comment == string.Empty ? "Part" : comment + ".Part") + i;
-                        result[i] = Receive(traceLevel, comment2, true, false);
-
-                        if (result[i].Length < 2)
-                        {
-                            throw new SendAchnowledgeException("Invalid or empty response command: " + result[i]);
-                        }
-                        string rMessage = result[i].Substring(0, 2);
-                        if (!rMessage.Equals(message, StringComparison.InvariantCultureIgnoreCase))
-                        {
-                            throw new SendAchnowledgeException("Invalid response command: " + result[i]);
-                        }
-                        // An ackLen of 0 turns the length check off. Otherwise the length is
-                        // counted after the header is removed, so it covers command plus data.
-                        if (ackLen > 0)
-                        {
-                            if (result[i].Length != ackLen)
+                            string rMessage = result[i].Substring(0, 2);
+                            if (!rMessage.Equals(message, StringComparison.InvariantCultureIgnoreCase))
                             {
-                                throw new SendAchnowledgeException("Invalid response length: " + result[i]);
+                                throw new SendAchnowledgeException("Invalid response command: " + result[i]);
+                            }
+                            // An ackLen of 0 turns the length check off. Otherwise the length is
+                            // counted after the header is removed, so it covers command plus data.
+                            if (ackLen > 0)
+                            {
+                                if (result[i].Length != ackLen)
+                                {
+                                    throw new SendAchnowledgeException("Invalid response length: " + result[i]);
+                                }
                             }
                         }
                     }
@@ -747,6 +753,11 @@ namespace LORREVEX.Forms
 
         private void SatusTimerTick(object sender, EventArgs e)
         {
+            // While a send on another thread holds the port, this tick is skipped.
+            if (!System.Threading.Monitor.TryEnter(communicationLock))
+            {
+                return;
+            }
             try
             {
                 infoTextBox.Text = (IsOpen()) ? "Port open (" + firmware + ")" : "Port closed";
@@ -759,6 +770,10 @@ namespace LORREVEX.Forms
                 AddExceptionToLogTextBox(ex.Message);
                 Logger.Log(GetType().ToString(), LogLevel.Error, ex);
                 Logger.Log(GetType().ToString(), LogLevel.ErrorTrace, ex.StackTrace);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(communicationLock);
             }
         }
 

@@ -1461,6 +1461,7 @@ namespace LORREVEX.Forms
 				// pattern survives.
 				InitBitmap();
 				ExpandFirstLineFromLoadedBitmap(loadedBitmap);
+				loadedBitmap.Dispose();
 				UpdateBitmap();
 				InitDataGridView();
 				UpdateDataDisplay();
@@ -1530,7 +1531,7 @@ namespace LORREVEX.Forms
 		/// <summary>
 		/// Allocates full-frame buffers of 572 x 720 pixels: 4 bytes per pixel for RGB and one
 		/// short per pixel for each of Y, Cb and Cr. Every pixel starts as opaque gray 128 and
-		/// Y=512, Cb=Cr=0. The old bitmap is replaced, not reused.
+		/// Y=512, Cb=Cr=0. The old bitmap is disposed and replaced, not reused.
 		/// </summary>
 		private void InitBitmap()
 		{
@@ -1550,6 +1551,10 @@ namespace LORREVEX.Forms
 				yValues[i] = (short)512;
 				cbValues[i] = 0;
 				crValues[i] = 0;
+			}
+			if (bitmap != null)
+			{
+				bitmap.Dispose();
 			}
 			bitmap = new Bitmap(ScreenWidth, ScreenHeight, PixelFormat.Format32bppArgb);
 			screenPictureBox.Image = bitmap;
@@ -2842,6 +2847,8 @@ namespace LORREVEX.Forms
 			// YCbCr format is detected per field, as in the grid editor. A file with more than 720
 			// fields is cut off.
 			CsvReader csvReader = new CsvReader(streamReader, false, ';', '"', '\\', "#", ValueTrimmingOptions.UnquotedOnly);
+			// The CSV reader has read the whole file, so the file is closed at once.
+			streamReader.Close();
 			int length = csvReader.FieldCount;
 			if (length > 0)
 			{

@@ -214,7 +214,7 @@ namespace LORREVEX.VIDEOANALYZER
 
             // Register some COM class factories.
             hr = ComNative.CoRegisterClassObject(ref iidSimpleObj, new VideoAnalyzerComServerClassFactory(),
-                CLSCTX.LOCAL_SERVER, REGCLS.SUSPENDED, out cookieSimpleObj);
+                CLSCTX.LOCAL_SERVER, REGCLS.MULTIPLEUSE | REGCLS.SUSPENDED, out cookieSimpleObj);
             if (hr != 0)
                 throw new ApplicationException("CoRegisterClassObject failed w/err 0x" + hr.ToString("X"));
 

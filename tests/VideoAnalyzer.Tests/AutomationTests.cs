@@ -94,6 +94,8 @@ namespace VideoAnalyzer.Tests
                 Guid iid = new Guid("00000000-0000-0000-C000-000000000046");
                 IntPtr unknown;
                 Assert.Equal(ComNative.S_OK, factory.CreateInstance(IntPtr.Zero, ref iid, out unknown));
+                // A second client is served by this server too.
+                Assert.Same(factory, ComNative.CoGetClassObject(new Guid("742e6b6d-7842-425a-428a-4e3abd2a7d42")));
                 IVideoAnalyzerComServerInterface server = (IVideoAnalyzerComServerInterface)Marshal.GetObjectForIUnknown(unknown);
                 Marshal.Release(unknown);
 

@@ -160,6 +160,39 @@ namespace VideoAnalyzer.Tests
             }
         }
 
+        [Fact]
+        public void StatusTimerLeavesTheReplyToASendOnAnotherThread()
+        {
+            using (ProgramFixture program = Start())
+            {
+                Communication c = program.MainForm.Communication;
+                MethodInfo tick = typeof(Communication).GetMethod("SatusTimerTick", BindingFlags.NonPublic | BindingFlags.Instance);
+                ManualResetEvent sent = new ManualResetEvent(false);
+                // The status timer fires again and again on the main window's thread.
+                IAsyncResult polls = program.MainForm.BeginInvoke(new Action(() =>
+                {
+                    while (!sent.WaitOne(0))
+                    {
+                        tick.Invoke(c, new object[] { null, EventArgs.Empty });
+                    }
+                }));
+                try
+                {
+                    // Forty parts are written at once and their replies read one by one.
+                    string[] parts = Enumerable.Repeat("3F", 40).ToArray();
+                    for (int i = 0; i < 10; i++)
+                    {
+                        Assert.All(c.Send(TraceLevel.Normal, parts, "", true, 0, false, false), reply => Assert.Equal("3FVA-1.00", reply));
+                    }
+                }
+                finally
+                {
+                    sent.Set();
+                    program.MainForm.EndInvoke(polls);
+                }
+            }
+        }
+
         [Theory]
         [InlineData("3")]
         [InlineData("3F;3")]
