@@ -166,14 +166,13 @@ namespace VideoAnalyzer.Tests
             using (ProgramFixture program = Start())
             {
                 Communication c = program.MainForm.Communication;
-                MethodInfo tick = typeof(Communication).GetMethod("SatusTimerTick", BindingFlags.NonPublic | BindingFlags.Instance);
                 ManualResetEvent sent = new ManualResetEvent(false);
                 // The status timer fires again and again on the main window's thread.
                 IAsyncResult polls = program.MainForm.BeginInvoke(new Action(() =>
                 {
                     while (!sent.WaitOne(0))
                     {
-                        tick.Invoke(c, new object[] { null, EventArgs.Empty });
+                        Call(c, "SatusTimerTick", c, EventArgs.Empty);
                     }
                 }));
                 try
