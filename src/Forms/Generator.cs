@@ -80,22 +80,22 @@ namespace LORREVEX.Forms
 			this.outputComboBox.SelectedIndex = generatorParameter.Output;
 
 			this.slot0ComboBox.SelectedIndex = generatorParameter.SlotMode[0];
-			this.lorrevexComboBox1.SelectedIndex = generatorParameter.SlotMode[1];
-			this.lorrevexComboBox2.SelectedIndex = generatorParameter.SlotMode[2];
-			this.lorrevexComboBox3.SelectedIndex = generatorParameter.SlotMode[3];
-			this.lorrevexComboBox4.SelectedIndex = generatorParameter.SlotMode[4];
-			this.lorrevexComboBox5.SelectedIndex = generatorParameter.SlotMode[5];
-			this.lorrevexComboBox6.SelectedIndex = generatorParameter.SlotMode[6];
-			this.lorrevexComboBox7.SelectedIndex = generatorParameter.SlotMode[7];
+			this.slot1ComboBox.SelectedIndex = generatorParameter.SlotMode[1];
+			this.slot2ComboBox.SelectedIndex = generatorParameter.SlotMode[2];
+			this.slot3ComboBox.SelectedIndex = generatorParameter.SlotMode[3];
+			this.slot4ComboBox.SelectedIndex = generatorParameter.SlotMode[4];
+			this.slot5ComboBox.SelectedIndex = generatorParameter.SlotMode[5];
+			this.slot6ComboBox.SelectedIndex = generatorParameter.SlotMode[6];
+			this.slot7ComboBox.SelectedIndex = generatorParameter.SlotMode[7];
 
 			this.slot0NumericUpDown.Value = generatorParameter.SlotMaxLine[0];
-			this.lorrevexNumericUpDown1.Value = generatorParameter.SlotMaxLine[1];
-			this.lorrevexNumericUpDown2.Value = generatorParameter.SlotMaxLine[2];
-			this.lorrevexNumericUpDown3.Value = generatorParameter.SlotMaxLine[3];
-			this.lorrevexNumericUpDown4.Value = generatorParameter.SlotMaxLine[4];
-			this.lorrevexNumericUpDown5.Value = generatorParameter.SlotMaxLine[5];
-			this.lorrevexNumericUpDown6.Value = generatorParameter.SlotMaxLine[6];
-			this.lorrevexNumericUpDown7.Value = generatorParameter.SlotMaxLine[7];
+			this.slot1NumericUpDown.Value = generatorParameter.SlotMaxLine[1];
+			this.slot2NumericUpDown.Value = generatorParameter.SlotMaxLine[2];
+			this.slot3NumericUpDown.Value = generatorParameter.SlotMaxLine[3];
+			this.slot4NumericUpDown.Value = generatorParameter.SlotMaxLine[4];
+			this.slot5NumericUpDown.Value = generatorParameter.SlotMaxLine[5];
+			this.slot6NumericUpDown.Value = generatorParameter.SlotMaxLine[6];
+			this.slot7NumericUpDown.Value = generatorParameter.SlotMaxLine[7];
 		}
 
 		/// <summary>
@@ -160,33 +160,33 @@ namespace LORREVEX.Forms
 		private System.Windows.Forms.Label slot0Label;
 		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown slot0NumericUpDown;
 		private System.Windows.Forms.Label label7;
-		private LORREVEX.Framework.Controls.LORREVEXComboBox lorrevexComboBox4;
+		private LORREVEX.Framework.Controls.LORREVEXComboBox slot4ComboBox;
 		private System.Windows.Forms.Label label8;
-		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown lorrevexNumericUpDown4;
+		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown slot4NumericUpDown;
 		private System.Windows.Forms.Label label5;
-		private LORREVEX.Framework.Controls.LORREVEXComboBox lorrevexComboBox3;
+		private LORREVEX.Framework.Controls.LORREVEXComboBox slot3ComboBox;
 		private System.Windows.Forms.Label label6;
-		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown lorrevexNumericUpDown3;
+		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown slot3NumericUpDown;
 		private System.Windows.Forms.Label label3;
-		private LORREVEX.Framework.Controls.LORREVEXComboBox lorrevexComboBox2;
+		private LORREVEX.Framework.Controls.LORREVEXComboBox slot2ComboBox;
 		private System.Windows.Forms.Label label4;
-		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown lorrevexNumericUpDown2;
+		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown slot2NumericUpDown;
 		private System.Windows.Forms.Label label1;
-		private LORREVEX.Framework.Controls.LORREVEXComboBox lorrevexComboBox1;
+		private LORREVEX.Framework.Controls.LORREVEXComboBox slot1ComboBox;
 		private System.Windows.Forms.Label label2;
-		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown lorrevexNumericUpDown1;
+		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown slot1NumericUpDown;
 		private System.Windows.Forms.Label label13;
-		private LORREVEX.Framework.Controls.LORREVEXComboBox lorrevexComboBox7;
+		private LORREVEX.Framework.Controls.LORREVEXComboBox slot7ComboBox;
 		private System.Windows.Forms.Label label14;
-		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown lorrevexNumericUpDown7;
+		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown slot7NumericUpDown;
 		private System.Windows.Forms.Label label11;
-		private LORREVEX.Framework.Controls.LORREVEXComboBox lorrevexComboBox6;
+		private LORREVEX.Framework.Controls.LORREVEXComboBox slot6ComboBox;
 		private System.Windows.Forms.Label label12;
-		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown lorrevexNumericUpDown6;
+		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown slot6NumericUpDown;
 		private System.Windows.Forms.Label label9;
-		private LORREVEX.Framework.Controls.LORREVEXComboBox lorrevexComboBox5;
+		private LORREVEX.Framework.Controls.LORREVEXComboBox slot5ComboBox;
 		private System.Windows.Forms.Label label10;
-		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown lorrevexNumericUpDown5;
+		private LORREVEX.Framework.Controls.LORREVEXNumericUpDown slot5NumericUpDown;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
 		private System.Windows.Forms.ToolStripMenuItem exportToolStripMenuItem;
 		private System.Windows.Forms.SaveFileDialog saveFileDialog;
@@ -232,33 +232,33 @@ namespace LORREVEX.Forms
 			this.setupPanel = new System.Windows.Forms.Panel();
 			this.patternGroupBox = new System.Windows.Forms.GroupBox();
 			this.label13 = new System.Windows.Forms.Label();
-			this.lorrevexComboBox7 = new LORREVEX.Framework.Controls.LORREVEXComboBox();
+			this.slot7ComboBox = new LORREVEX.Framework.Controls.LORREVEXComboBox();
 			this.label14 = new System.Windows.Forms.Label();
-			this.lorrevexNumericUpDown7 = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
+			this.slot7NumericUpDown = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
 			this.label11 = new System.Windows.Forms.Label();
-			this.lorrevexComboBox6 = new LORREVEX.Framework.Controls.LORREVEXComboBox();
+			this.slot6ComboBox = new LORREVEX.Framework.Controls.LORREVEXComboBox();
 			this.label12 = new System.Windows.Forms.Label();
-			this.lorrevexNumericUpDown6 = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
+			this.slot6NumericUpDown = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
 			this.label9 = new System.Windows.Forms.Label();
-			this.lorrevexComboBox5 = new LORREVEX.Framework.Controls.LORREVEXComboBox();
+			this.slot5ComboBox = new LORREVEX.Framework.Controls.LORREVEXComboBox();
 			this.label10 = new System.Windows.Forms.Label();
-			this.lorrevexNumericUpDown5 = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
+			this.slot5NumericUpDown = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
 			this.label7 = new System.Windows.Forms.Label();
-			this.lorrevexComboBox4 = new LORREVEX.Framework.Controls.LORREVEXComboBox();
+			this.slot4ComboBox = new LORREVEX.Framework.Controls.LORREVEXComboBox();
 			this.label8 = new System.Windows.Forms.Label();
-			this.lorrevexNumericUpDown4 = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
+			this.slot4NumericUpDown = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
 			this.label5 = new System.Windows.Forms.Label();
-			this.lorrevexComboBox3 = new LORREVEX.Framework.Controls.LORREVEXComboBox();
+			this.slot3ComboBox = new LORREVEX.Framework.Controls.LORREVEXComboBox();
 			this.label6 = new System.Windows.Forms.Label();
-			this.lorrevexNumericUpDown3 = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
+			this.slot3NumericUpDown = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
 			this.label3 = new System.Windows.Forms.Label();
-			this.lorrevexComboBox2 = new LORREVEX.Framework.Controls.LORREVEXComboBox();
+			this.slot2ComboBox = new LORREVEX.Framework.Controls.LORREVEXComboBox();
 			this.label4 = new System.Windows.Forms.Label();
-			this.lorrevexNumericUpDown2 = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
+			this.slot2NumericUpDown = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
 			this.label1 = new System.Windows.Forms.Label();
-			this.lorrevexComboBox1 = new LORREVEX.Framework.Controls.LORREVEXComboBox();
+			this.slot1ComboBox = new LORREVEX.Framework.Controls.LORREVEXComboBox();
 			this.label2 = new System.Windows.Forms.Label();
-			this.lorrevexNumericUpDown1 = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
+			this.slot1NumericUpDown = new LORREVEX.Framework.Controls.LORREVEXNumericUpDown();
 			this.slot0StopRowLabel = new System.Windows.Forms.Label();
 			this.slot0ComboBox = new LORREVEX.Framework.Controls.LORREVEXComboBox();
 			this.slot0Label = new System.Windows.Forms.Label();
@@ -286,13 +286,13 @@ namespace LORREVEX.Forms
 			this.lineTabPage.SuspendLayout();
 			this.setupPanel.SuspendLayout();
 			this.patternGroupBox.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown7)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown6)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown5)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown4)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown3)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown2)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot7NumericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot6NumericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot5NumericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot4NumericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot3NumericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot2NumericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot1NumericUpDown)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.slot0NumericUpDown)).BeginInit();
 			this.groupBox1.SuspendLayout();
 			this.outputGroupBox.SuspendLayout();
@@ -561,33 +561,33 @@ namespace LORREVEX.Forms
 			// patternGroupBox
 			// 
 			this.patternGroupBox.Controls.Add(this.label13);
-			this.patternGroupBox.Controls.Add(this.lorrevexComboBox7);
+			this.patternGroupBox.Controls.Add(this.slot7ComboBox);
 			this.patternGroupBox.Controls.Add(this.label14);
-			this.patternGroupBox.Controls.Add(this.lorrevexNumericUpDown7);
+			this.patternGroupBox.Controls.Add(this.slot7NumericUpDown);
 			this.patternGroupBox.Controls.Add(this.label11);
-			this.patternGroupBox.Controls.Add(this.lorrevexComboBox6);
+			this.patternGroupBox.Controls.Add(this.slot6ComboBox);
 			this.patternGroupBox.Controls.Add(this.label12);
-			this.patternGroupBox.Controls.Add(this.lorrevexNumericUpDown6);
+			this.patternGroupBox.Controls.Add(this.slot6NumericUpDown);
 			this.patternGroupBox.Controls.Add(this.label9);
-			this.patternGroupBox.Controls.Add(this.lorrevexComboBox5);
+			this.patternGroupBox.Controls.Add(this.slot5ComboBox);
 			this.patternGroupBox.Controls.Add(this.label10);
-			this.patternGroupBox.Controls.Add(this.lorrevexNumericUpDown5);
+			this.patternGroupBox.Controls.Add(this.slot5NumericUpDown);
 			this.patternGroupBox.Controls.Add(this.label7);
-			this.patternGroupBox.Controls.Add(this.lorrevexComboBox4);
+			this.patternGroupBox.Controls.Add(this.slot4ComboBox);
 			this.patternGroupBox.Controls.Add(this.label8);
-			this.patternGroupBox.Controls.Add(this.lorrevexNumericUpDown4);
+			this.patternGroupBox.Controls.Add(this.slot4NumericUpDown);
 			this.patternGroupBox.Controls.Add(this.label5);
-			this.patternGroupBox.Controls.Add(this.lorrevexComboBox3);
+			this.patternGroupBox.Controls.Add(this.slot3ComboBox);
 			this.patternGroupBox.Controls.Add(this.label6);
-			this.patternGroupBox.Controls.Add(this.lorrevexNumericUpDown3);
+			this.patternGroupBox.Controls.Add(this.slot3NumericUpDown);
 			this.patternGroupBox.Controls.Add(this.label3);
-			this.patternGroupBox.Controls.Add(this.lorrevexComboBox2);
+			this.patternGroupBox.Controls.Add(this.slot2ComboBox);
 			this.patternGroupBox.Controls.Add(this.label4);
-			this.patternGroupBox.Controls.Add(this.lorrevexNumericUpDown2);
+			this.patternGroupBox.Controls.Add(this.slot2NumericUpDown);
 			this.patternGroupBox.Controls.Add(this.label1);
-			this.patternGroupBox.Controls.Add(this.lorrevexComboBox1);
+			this.patternGroupBox.Controls.Add(this.slot1ComboBox);
 			this.patternGroupBox.Controls.Add(this.label2);
-			this.patternGroupBox.Controls.Add(this.lorrevexNumericUpDown1);
+			this.patternGroupBox.Controls.Add(this.slot1NumericUpDown);
 			this.patternGroupBox.Controls.Add(this.slot0StopRowLabel);
 			this.patternGroupBox.Controls.Add(this.slot0ComboBox);
 			this.patternGroupBox.Controls.Add(this.slot0Label);
@@ -608,35 +608,35 @@ namespace LORREVEX.Forms
 			this.label13.TabIndex = 31;
 			this.label13.Text = "last row";
 			// 
-			// lorrevexComboBox7
+			// slot7ComboBox
 			// 
-			this.lorrevexComboBox7.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot7ComboBox.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexComboBox7.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot7ComboBox.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexComboBox7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.lorrevexComboBox7.FormattingEnabled = true;
-			this.lorrevexComboBox7.Items.AddRange(new object[] {
+			this.slot7ComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.slot7ComboBox.FormattingEnabled = true;
+			this.slot7ComboBox.Items.AddRange(new object[] {
 			"Color bars",
 			"Gray scale bars",
 			"Black and white bars",
 			"Custom",
 			"Not used"});
-			this.lorrevexComboBox7.Location = new System.Drawing.Point(46, 207);
-			this.lorrevexComboBox7.Name = "lorrevexComboBox7";
-			this.lorrevexComboBox7.Size = new System.Drawing.Size(137, 21);
-			this.lorrevexComboBox7.TabIndex = 30;
-			this.lorrevexComboBox7.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot7ComboBox.Location = new System.Drawing.Point(46, 207);
+			this.slot7ComboBox.Name = "slot7ComboBox";
+			this.slot7ComboBox.Size = new System.Drawing.Size(137, 21);
+			this.slot7ComboBox.TabIndex = 30;
+			this.slot7ComboBox.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexComboBox7.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot7ComboBox.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexComboBox7.SelectedIndexChanged += new System.EventHandler(this.LorrevexComboBox7SelectedIndexChanged);
+			this.slot7ComboBox.SelectedIndexChanged += new System.EventHandler(this.Slot7ComboBoxSelectedIndexChanged);
 			// 
 			// label14
 			// 
@@ -647,32 +647,32 @@ namespace LORREVEX.Forms
 			this.label14.TabIndex = 29;
 			this.label14.Text = "Slot 7";
 			// 
-			// lorrevexNumericUpDown7
+			// slot7NumericUpDown
 			// 
-			this.lorrevexNumericUpDown7.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot7NumericUpDown.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexNumericUpDown7.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot7NumericUpDown.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexNumericUpDown7.Location = new System.Drawing.Point(238, 208);
-			this.lorrevexNumericUpDown7.Maximum = new decimal(new int[] {
+			this.slot7NumericUpDown.Location = new System.Drawing.Point(238, 208);
+			this.slot7NumericUpDown.Maximum = new decimal(new int[] {
 			1023,
 			0,
 			0,
 			0});
-			this.lorrevexNumericUpDown7.Name = "lorrevexNumericUpDown7";
-			this.lorrevexNumericUpDown7.Size = new System.Drawing.Size(54, 20);
-			this.lorrevexNumericUpDown7.TabIndex = 28;
-			this.lorrevexNumericUpDown7.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot7NumericUpDown.Name = "slot7NumericUpDown";
+			this.slot7NumericUpDown.Size = new System.Drawing.Size(54, 20);
+			this.slot7NumericUpDown.TabIndex = 28;
+			this.slot7NumericUpDown.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexNumericUpDown7.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot7NumericUpDown.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexNumericUpDown7.ValueChanged += new System.EventHandler(this.LorrevexNumericUpDown7ValueChanged);
+			this.slot7NumericUpDown.ValueChanged += new System.EventHandler(this.Slot7NumericUpDownValueChanged);
 			// 
 			// label11
 			// 
@@ -683,35 +683,35 @@ namespace LORREVEX.Forms
 			this.label11.TabIndex = 27;
 			this.label11.Text = "last row";
 			// 
-			// lorrevexComboBox6
+			// slot6ComboBox
 			// 
-			this.lorrevexComboBox6.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot6ComboBox.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexComboBox6.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot6ComboBox.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexComboBox6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.lorrevexComboBox6.FormattingEnabled = true;
-			this.lorrevexComboBox6.Items.AddRange(new object[] {
+			this.slot6ComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.slot6ComboBox.FormattingEnabled = true;
+			this.slot6ComboBox.Items.AddRange(new object[] {
 			"Color bars",
 			"Gray scale bars",
 			"Black and white bars",
 			"Custom",
 			"Not used"});
-			this.lorrevexComboBox6.Location = new System.Drawing.Point(46, 180);
-			this.lorrevexComboBox6.Name = "lorrevexComboBox6";
-			this.lorrevexComboBox6.Size = new System.Drawing.Size(137, 21);
-			this.lorrevexComboBox6.TabIndex = 26;
-			this.lorrevexComboBox6.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot6ComboBox.Location = new System.Drawing.Point(46, 180);
+			this.slot6ComboBox.Name = "slot6ComboBox";
+			this.slot6ComboBox.Size = new System.Drawing.Size(137, 21);
+			this.slot6ComboBox.TabIndex = 26;
+			this.slot6ComboBox.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexComboBox6.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot6ComboBox.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexComboBox6.SelectedIndexChanged += new System.EventHandler(this.LorrevexComboBox6SelectedIndexChanged);
+			this.slot6ComboBox.SelectedIndexChanged += new System.EventHandler(this.Slot6ComboBoxSelectedIndexChanged);
 			// 
 			// label12
 			// 
@@ -722,32 +722,32 @@ namespace LORREVEX.Forms
 			this.label12.TabIndex = 25;
 			this.label12.Text = "Slot 6";
 			// 
-			// lorrevexNumericUpDown6
+			// slot6NumericUpDown
 			// 
-			this.lorrevexNumericUpDown6.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot6NumericUpDown.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexNumericUpDown6.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot6NumericUpDown.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexNumericUpDown6.Location = new System.Drawing.Point(238, 181);
-			this.lorrevexNumericUpDown6.Maximum = new decimal(new int[] {
+			this.slot6NumericUpDown.Location = new System.Drawing.Point(238, 181);
+			this.slot6NumericUpDown.Maximum = new decimal(new int[] {
 			1023,
 			0,
 			0,
 			0});
-			this.lorrevexNumericUpDown6.Name = "lorrevexNumericUpDown6";
-			this.lorrevexNumericUpDown6.Size = new System.Drawing.Size(54, 20);
-			this.lorrevexNumericUpDown6.TabIndex = 24;
-			this.lorrevexNumericUpDown6.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot6NumericUpDown.Name = "slot6NumericUpDown";
+			this.slot6NumericUpDown.Size = new System.Drawing.Size(54, 20);
+			this.slot6NumericUpDown.TabIndex = 24;
+			this.slot6NumericUpDown.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexNumericUpDown6.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot6NumericUpDown.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexNumericUpDown6.ValueChanged += new System.EventHandler(this.LorrevexNumericUpDown6ValueChanged);
+			this.slot6NumericUpDown.ValueChanged += new System.EventHandler(this.Slot6NumericUpDownValueChanged);
 			// 
 			// label9
 			// 
@@ -758,35 +758,35 @@ namespace LORREVEX.Forms
 			this.label9.TabIndex = 23;
 			this.label9.Text = "last row";
 			// 
-			// lorrevexComboBox5
+			// slot5ComboBox
 			// 
-			this.lorrevexComboBox5.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot5ComboBox.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexComboBox5.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot5ComboBox.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexComboBox5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.lorrevexComboBox5.FormattingEnabled = true;
-			this.lorrevexComboBox5.Items.AddRange(new object[] {
+			this.slot5ComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.slot5ComboBox.FormattingEnabled = true;
+			this.slot5ComboBox.Items.AddRange(new object[] {
 			"Color bars",
 			"Gray scale bars",
 			"Black and white bars",
 			"Custom",
 			"Not used"});
-			this.lorrevexComboBox5.Location = new System.Drawing.Point(46, 153);
-			this.lorrevexComboBox5.Name = "lorrevexComboBox5";
-			this.lorrevexComboBox5.Size = new System.Drawing.Size(137, 21);
-			this.lorrevexComboBox5.TabIndex = 22;
-			this.lorrevexComboBox5.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot5ComboBox.Location = new System.Drawing.Point(46, 153);
+			this.slot5ComboBox.Name = "slot5ComboBox";
+			this.slot5ComboBox.Size = new System.Drawing.Size(137, 21);
+			this.slot5ComboBox.TabIndex = 22;
+			this.slot5ComboBox.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexComboBox5.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot5ComboBox.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexComboBox5.SelectedIndexChanged += new System.EventHandler(this.LorrevexComboBox5SelectedIndexChanged);
+			this.slot5ComboBox.SelectedIndexChanged += new System.EventHandler(this.Slot5ComboBoxSelectedIndexChanged);
 			// 
 			// label10
 			// 
@@ -797,32 +797,32 @@ namespace LORREVEX.Forms
 			this.label10.TabIndex = 21;
 			this.label10.Text = "Slot 5";
 			// 
-			// lorrevexNumericUpDown5
+			// slot5NumericUpDown
 			// 
-			this.lorrevexNumericUpDown5.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot5NumericUpDown.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexNumericUpDown5.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot5NumericUpDown.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexNumericUpDown5.Location = new System.Drawing.Point(238, 154);
-			this.lorrevexNumericUpDown5.Maximum = new decimal(new int[] {
+			this.slot5NumericUpDown.Location = new System.Drawing.Point(238, 154);
+			this.slot5NumericUpDown.Maximum = new decimal(new int[] {
 			1023,
 			0,
 			0,
 			0});
-			this.lorrevexNumericUpDown5.Name = "lorrevexNumericUpDown5";
-			this.lorrevexNumericUpDown5.Size = new System.Drawing.Size(54, 20);
-			this.lorrevexNumericUpDown5.TabIndex = 20;
-			this.lorrevexNumericUpDown5.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot5NumericUpDown.Name = "slot5NumericUpDown";
+			this.slot5NumericUpDown.Size = new System.Drawing.Size(54, 20);
+			this.slot5NumericUpDown.TabIndex = 20;
+			this.slot5NumericUpDown.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexNumericUpDown5.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot5NumericUpDown.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexNumericUpDown5.ValueChanged += new System.EventHandler(this.LorrevexNumericUpDown5ValueChanged);
+			this.slot5NumericUpDown.ValueChanged += new System.EventHandler(this.Slot5NumericUpDownValueChanged);
 			// 
 			// label7
 			// 
@@ -833,35 +833,35 @@ namespace LORREVEX.Forms
 			this.label7.TabIndex = 19;
 			this.label7.Text = "last row";
 			// 
-			// lorrevexComboBox4
+			// slot4ComboBox
 			// 
-			this.lorrevexComboBox4.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot4ComboBox.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexComboBox4.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot4ComboBox.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexComboBox4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.lorrevexComboBox4.FormattingEnabled = true;
-			this.lorrevexComboBox4.Items.AddRange(new object[] {
+			this.slot4ComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.slot4ComboBox.FormattingEnabled = true;
+			this.slot4ComboBox.Items.AddRange(new object[] {
 			"Color bars",
 			"Gray scale bars",
 			"Black and white bars",
 			"Custom",
 			"Not used"});
-			this.lorrevexComboBox4.Location = new System.Drawing.Point(46, 126);
-			this.lorrevexComboBox4.Name = "lorrevexComboBox4";
-			this.lorrevexComboBox4.Size = new System.Drawing.Size(137, 21);
-			this.lorrevexComboBox4.TabIndex = 18;
-			this.lorrevexComboBox4.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot4ComboBox.Location = new System.Drawing.Point(46, 126);
+			this.slot4ComboBox.Name = "slot4ComboBox";
+			this.slot4ComboBox.Size = new System.Drawing.Size(137, 21);
+			this.slot4ComboBox.TabIndex = 18;
+			this.slot4ComboBox.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexComboBox4.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot4ComboBox.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexComboBox4.SelectedIndexChanged += new System.EventHandler(this.LorrevexComboBox4SelectedIndexChanged);
+			this.slot4ComboBox.SelectedIndexChanged += new System.EventHandler(this.Slot4ComboBoxSelectedIndexChanged);
 			// 
 			// label8
 			// 
@@ -872,32 +872,32 @@ namespace LORREVEX.Forms
 			this.label8.TabIndex = 17;
 			this.label8.Text = "Slot 4";
 			// 
-			// lorrevexNumericUpDown4
+			// slot4NumericUpDown
 			// 
-			this.lorrevexNumericUpDown4.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot4NumericUpDown.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexNumericUpDown4.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot4NumericUpDown.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexNumericUpDown4.Location = new System.Drawing.Point(238, 127);
-			this.lorrevexNumericUpDown4.Maximum = new decimal(new int[] {
+			this.slot4NumericUpDown.Location = new System.Drawing.Point(238, 127);
+			this.slot4NumericUpDown.Maximum = new decimal(new int[] {
 			1023,
 			0,
 			0,
 			0});
-			this.lorrevexNumericUpDown4.Name = "lorrevexNumericUpDown4";
-			this.lorrevexNumericUpDown4.Size = new System.Drawing.Size(54, 20);
-			this.lorrevexNumericUpDown4.TabIndex = 16;
-			this.lorrevexNumericUpDown4.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot4NumericUpDown.Name = "slot4NumericUpDown";
+			this.slot4NumericUpDown.Size = new System.Drawing.Size(54, 20);
+			this.slot4NumericUpDown.TabIndex = 16;
+			this.slot4NumericUpDown.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexNumericUpDown4.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot4NumericUpDown.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexNumericUpDown4.ValueChanged += new System.EventHandler(this.LorrevexNumericUpDown4ValueChanged);
+			this.slot4NumericUpDown.ValueChanged += new System.EventHandler(this.Slot4NumericUpDownValueChanged);
 			// 
 			// label5
 			// 
@@ -908,35 +908,35 @@ namespace LORREVEX.Forms
 			this.label5.TabIndex = 15;
 			this.label5.Text = "last row";
 			// 
-			// lorrevexComboBox3
+			// slot3ComboBox
 			// 
-			this.lorrevexComboBox3.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot3ComboBox.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexComboBox3.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot3ComboBox.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexComboBox3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.lorrevexComboBox3.FormattingEnabled = true;
-			this.lorrevexComboBox3.Items.AddRange(new object[] {
+			this.slot3ComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.slot3ComboBox.FormattingEnabled = true;
+			this.slot3ComboBox.Items.AddRange(new object[] {
 			"Color bars",
 			"Gray scale bars",
 			"Black and white bars",
 			"Custom",
 			"Not used"});
-			this.lorrevexComboBox3.Location = new System.Drawing.Point(46, 99);
-			this.lorrevexComboBox3.Name = "lorrevexComboBox3";
-			this.lorrevexComboBox3.Size = new System.Drawing.Size(137, 21);
-			this.lorrevexComboBox3.TabIndex = 14;
-			this.lorrevexComboBox3.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot3ComboBox.Location = new System.Drawing.Point(46, 99);
+			this.slot3ComboBox.Name = "slot3ComboBox";
+			this.slot3ComboBox.Size = new System.Drawing.Size(137, 21);
+			this.slot3ComboBox.TabIndex = 14;
+			this.slot3ComboBox.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexComboBox3.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot3ComboBox.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexComboBox3.SelectedIndexChanged += new System.EventHandler(this.LorrevexComboBox3SelectedIndexChanged);
+			this.slot3ComboBox.SelectedIndexChanged += new System.EventHandler(this.Slot3ComboBoxSelectedIndexChanged);
 			// 
 			// label6
 			// 
@@ -947,32 +947,32 @@ namespace LORREVEX.Forms
 			this.label6.TabIndex = 13;
 			this.label6.Text = "Slot 3";
 			// 
-			// lorrevexNumericUpDown3
+			// slot3NumericUpDown
 			// 
-			this.lorrevexNumericUpDown3.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot3NumericUpDown.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexNumericUpDown3.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot3NumericUpDown.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexNumericUpDown3.Location = new System.Drawing.Point(238, 100);
-			this.lorrevexNumericUpDown3.Maximum = new decimal(new int[] {
+			this.slot3NumericUpDown.Location = new System.Drawing.Point(238, 100);
+			this.slot3NumericUpDown.Maximum = new decimal(new int[] {
 			1023,
 			0,
 			0,
 			0});
-			this.lorrevexNumericUpDown3.Name = "lorrevexNumericUpDown3";
-			this.lorrevexNumericUpDown3.Size = new System.Drawing.Size(54, 20);
-			this.lorrevexNumericUpDown3.TabIndex = 12;
-			this.lorrevexNumericUpDown3.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot3NumericUpDown.Name = "slot3NumericUpDown";
+			this.slot3NumericUpDown.Size = new System.Drawing.Size(54, 20);
+			this.slot3NumericUpDown.TabIndex = 12;
+			this.slot3NumericUpDown.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexNumericUpDown3.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot3NumericUpDown.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexNumericUpDown3.ValueChanged += new System.EventHandler(this.LorrevexNumericUpDown3ValueChanged);
+			this.slot3NumericUpDown.ValueChanged += new System.EventHandler(this.Slot3NumericUpDownValueChanged);
 			// 
 			// label3
 			// 
@@ -983,35 +983,35 @@ namespace LORREVEX.Forms
 			this.label3.TabIndex = 11;
 			this.label3.Text = "last row";
 			// 
-			// lorrevexComboBox2
+			// slot2ComboBox
 			// 
-			this.lorrevexComboBox2.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot2ComboBox.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexComboBox2.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot2ComboBox.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexComboBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.lorrevexComboBox2.FormattingEnabled = true;
-			this.lorrevexComboBox2.Items.AddRange(new object[] {
+			this.slot2ComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.slot2ComboBox.FormattingEnabled = true;
+			this.slot2ComboBox.Items.AddRange(new object[] {
 			"Color bars",
 			"Gray scale bars",
 			"Black and white bars",
 			"Custom",
 			"Not used"});
-			this.lorrevexComboBox2.Location = new System.Drawing.Point(46, 72);
-			this.lorrevexComboBox2.Name = "lorrevexComboBox2";
-			this.lorrevexComboBox2.Size = new System.Drawing.Size(137, 21);
-			this.lorrevexComboBox2.TabIndex = 10;
-			this.lorrevexComboBox2.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot2ComboBox.Location = new System.Drawing.Point(46, 72);
+			this.slot2ComboBox.Name = "slot2ComboBox";
+			this.slot2ComboBox.Size = new System.Drawing.Size(137, 21);
+			this.slot2ComboBox.TabIndex = 10;
+			this.slot2ComboBox.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexComboBox2.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot2ComboBox.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexComboBox2.SelectedIndexChanged += new System.EventHandler(this.LorrevexComboBox2SelectedIndexChanged);
+			this.slot2ComboBox.SelectedIndexChanged += new System.EventHandler(this.Slot2ComboBoxSelectedIndexChanged);
 			// 
 			// label4
 			// 
@@ -1022,32 +1022,32 @@ namespace LORREVEX.Forms
 			this.label4.TabIndex = 9;
 			this.label4.Text = "Slot 2";
 			// 
-			// lorrevexNumericUpDown2
+			// slot2NumericUpDown
 			// 
-			this.lorrevexNumericUpDown2.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot2NumericUpDown.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexNumericUpDown2.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot2NumericUpDown.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexNumericUpDown2.Location = new System.Drawing.Point(238, 73);
-			this.lorrevexNumericUpDown2.Maximum = new decimal(new int[] {
+			this.slot2NumericUpDown.Location = new System.Drawing.Point(238, 73);
+			this.slot2NumericUpDown.Maximum = new decimal(new int[] {
 			1023,
 			0,
 			0,
 			0});
-			this.lorrevexNumericUpDown2.Name = "lorrevexNumericUpDown2";
-			this.lorrevexNumericUpDown2.Size = new System.Drawing.Size(54, 20);
-			this.lorrevexNumericUpDown2.TabIndex = 8;
-			this.lorrevexNumericUpDown2.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot2NumericUpDown.Name = "slot2NumericUpDown";
+			this.slot2NumericUpDown.Size = new System.Drawing.Size(54, 20);
+			this.slot2NumericUpDown.TabIndex = 8;
+			this.slot2NumericUpDown.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexNumericUpDown2.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot2NumericUpDown.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexNumericUpDown2.ValueChanged += new System.EventHandler(this.LorrevexNumericUpDown2ValueChanged);
+			this.slot2NumericUpDown.ValueChanged += new System.EventHandler(this.Slot2NumericUpDownValueChanged);
 			// 
 			// label1
 			// 
@@ -1058,35 +1058,35 @@ namespace LORREVEX.Forms
 			this.label1.TabIndex = 7;
 			this.label1.Text = "last row";
 			// 
-			// lorrevexComboBox1
+			// slot1ComboBox
 			// 
-			this.lorrevexComboBox1.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot1ComboBox.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexComboBox1.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot1ComboBox.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexComboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.lorrevexComboBox1.FormattingEnabled = true;
-			this.lorrevexComboBox1.Items.AddRange(new object[] {
+			this.slot1ComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.slot1ComboBox.FormattingEnabled = true;
+			this.slot1ComboBox.Items.AddRange(new object[] {
 			"Color bars",
 			"Gray scale bars",
 			"Black and white bars",
 			"Custom",
 			"Not used"});
-			this.lorrevexComboBox1.Location = new System.Drawing.Point(46, 45);
-			this.lorrevexComboBox1.Name = "lorrevexComboBox1";
-			this.lorrevexComboBox1.Size = new System.Drawing.Size(137, 21);
-			this.lorrevexComboBox1.TabIndex = 6;
-			this.lorrevexComboBox1.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot1ComboBox.Location = new System.Drawing.Point(46, 45);
+			this.slot1ComboBox.Name = "slot1ComboBox";
+			this.slot1ComboBox.Size = new System.Drawing.Size(137, 21);
+			this.slot1ComboBox.TabIndex = 6;
+			this.slot1ComboBox.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexComboBox1.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot1ComboBox.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexComboBox1.SelectedIndexChanged += new System.EventHandler(this.LorrevexComboBox1SelectedIndexChanged);
+			this.slot1ComboBox.SelectedIndexChanged += new System.EventHandler(this.Slot1ComboBoxSelectedIndexChanged);
 			// 
 			// label2
 			// 
@@ -1097,32 +1097,32 @@ namespace LORREVEX.Forms
 			this.label2.TabIndex = 5;
 			this.label2.Text = "Slot 1";
 			// 
-			// lorrevexNumericUpDown1
+			// slot1NumericUpDown
 			// 
-			this.lorrevexNumericUpDown1.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot1NumericUpDown.AllowedTestMode = ((LORREVEX.Framework.Options.TestMode)(((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4) 
 			| LORREVEX.Framework.Options.TestMode.None)));
-			this.lorrevexNumericUpDown1.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot1NumericUpDown.AllowedUserLevel = ((LORREVEX.Framework.Options.UserLevel)(((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester) 
 			| LORREVEX.Framework.Options.UserLevel.Operator)));
-			this.lorrevexNumericUpDown1.Location = new System.Drawing.Point(238, 46);
-			this.lorrevexNumericUpDown1.Maximum = new decimal(new int[] {
+			this.slot1NumericUpDown.Location = new System.Drawing.Point(238, 46);
+			this.slot1NumericUpDown.Maximum = new decimal(new int[] {
 			1023,
 			0,
 			0,
 			0});
-			this.lorrevexNumericUpDown1.Name = "lorrevexNumericUpDown1";
-			this.lorrevexNumericUpDown1.Size = new System.Drawing.Size(54, 20);
-			this.lorrevexNumericUpDown1.TabIndex = 4;
-			this.lorrevexNumericUpDown1.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
+			this.slot1NumericUpDown.Name = "slot1NumericUpDown";
+			this.slot1NumericUpDown.Size = new System.Drawing.Size(54, 20);
+			this.slot1NumericUpDown.TabIndex = 4;
+			this.slot1NumericUpDown.TestMode = ((LORREVEX.Framework.Options.TestMode)((((LORREVEX.Framework.Options.TestMode.TestMode1 | LORREVEX.Framework.Options.TestMode.TestMode2) 
 			| LORREVEX.Framework.Options.TestMode.TestMode3) 
 			| LORREVEX.Framework.Options.TestMode.TestMode4)));
-			this.lorrevexNumericUpDown1.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
+			this.slot1NumericUpDown.UserLevel = ((LORREVEX.Framework.Options.UserLevel)((((LORREVEX.Framework.Options.UserLevel.Administrator | LORREVEX.Framework.Options.UserLevel.Service) 
 			| LORREVEX.Framework.Options.UserLevel.Engineer) 
 			| LORREVEX.Framework.Options.UserLevel.Tester)));
-			this.lorrevexNumericUpDown1.ValueChanged += new System.EventHandler(this.LorrevexNumericUpDown1ValueChanged);
+			this.slot1NumericUpDown.ValueChanged += new System.EventHandler(this.Slot1NumericUpDownValueChanged);
 			// 
 			// slot0StopRowLabel
 			// 
@@ -1414,13 +1414,13 @@ namespace LORREVEX.Forms
 			this.setupPanel.PerformLayout();
 			this.patternGroupBox.ResumeLayout(false);
 			this.patternGroupBox.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown7)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown6)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown5)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown4)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown3)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown2)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.lorrevexNumericUpDown1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot7NumericUpDown)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot6NumericUpDown)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot5NumericUpDown)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot4NumericUpDown)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot3NumericUpDown)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot2NumericUpDown)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.slot1NumericUpDown)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.slot0NumericUpDown)).EndInit();
 			this.groupBox1.ResumeLayout(false);
 			this.outputGroupBox.ResumeLayout(false);
@@ -1668,13 +1668,13 @@ namespace LORREVEX.Forms
 		private void ActivateSlots()
 		{
 			ActivateSlot(0, slot0ComboBox.SelectedIndex, (int)slot0NumericUpDown.Value);
-			ActivateSlot(1, lorrevexComboBox1.SelectedIndex, (int)lorrevexNumericUpDown1.Value);
-			ActivateSlot(2, lorrevexComboBox2.SelectedIndex, (int)lorrevexNumericUpDown2.Value);
-			ActivateSlot(3, lorrevexComboBox3.SelectedIndex, (int)lorrevexNumericUpDown3.Value);
-			ActivateSlot(4, lorrevexComboBox4.SelectedIndex, (int)lorrevexNumericUpDown4.Value);
-			ActivateSlot(5, lorrevexComboBox5.SelectedIndex, (int)lorrevexNumericUpDown5.Value);
-			ActivateSlot(6, lorrevexComboBox6.SelectedIndex, (int)lorrevexNumericUpDown6.Value);
-			ActivateSlot(7, lorrevexComboBox7.SelectedIndex, (int)lorrevexNumericUpDown7.Value);
+			ActivateSlot(1, slot1ComboBox.SelectedIndex, (int)slot1NumericUpDown.Value);
+			ActivateSlot(2, slot2ComboBox.SelectedIndex, (int)slot2NumericUpDown.Value);
+			ActivateSlot(3, slot3ComboBox.SelectedIndex, (int)slot3NumericUpDown.Value);
+			ActivateSlot(4, slot4ComboBox.SelectedIndex, (int)slot4NumericUpDown.Value);
+			ActivateSlot(5, slot5ComboBox.SelectedIndex, (int)slot5NumericUpDown.Value);
+			ActivateSlot(6, slot6ComboBox.SelectedIndex, (int)slot6NumericUpDown.Value);
+			ActivateSlot(7, slot7ComboBox.SelectedIndex, (int)slot7NumericUpDown.Value);
 		}
 
 		/// <summary>
@@ -2255,14 +2255,14 @@ namespace LORREVEX.Forms
 							rValue++;
 							if (!query)
 							{
-								lorrevexComboBox1.SelectedIndex = Convert.ToInt32(value);
+								slot1ComboBox.SelectedIndex = Convert.ToInt32(value);
 							}
 							break;
 						case "LastRow":
 							rValue++;
 							if (!query)
 							{
-								lorrevexNumericUpDown1.Value = Convert.ToInt32(value);
+								slot1NumericUpDown.Value = Convert.ToInt32(value);
 							}
 							break;
 					}
@@ -2274,14 +2274,14 @@ namespace LORREVEX.Forms
 							rValue++;
 							if (!query)
 							{
-								lorrevexComboBox2.SelectedIndex = Convert.ToInt32(value);
+								slot2ComboBox.SelectedIndex = Convert.ToInt32(value);
 							}
 							break;
 						case "LastRow":
 							rValue++;
 							if (!query)
 							{
-								lorrevexNumericUpDown2.Value = Convert.ToInt32(value);
+								slot2NumericUpDown.Value = Convert.ToInt32(value);
 							}
 							break;
 					}
@@ -2293,14 +2293,14 @@ namespace LORREVEX.Forms
 							rValue++;
 							if (!query)
 							{
-								lorrevexComboBox3.SelectedIndex = Convert.ToInt32(value);
+								slot3ComboBox.SelectedIndex = Convert.ToInt32(value);
 							}
 							break;
 						case "LastRow":
 							rValue++;
 							if (!query)
 							{
-								lorrevexNumericUpDown3.Value = Convert.ToInt32(value);
+								slot3NumericUpDown.Value = Convert.ToInt32(value);
 							}
 							break;
 					}
@@ -2312,14 +2312,14 @@ namespace LORREVEX.Forms
 							rValue++;
 							if (!query)
 							{
-								lorrevexComboBox4.SelectedIndex = Convert.ToInt32(value);
+								slot4ComboBox.SelectedIndex = Convert.ToInt32(value);
 							}
 							break;
 						case "LastRow":
 							rValue++;
 							if (!query)
 							{
-								lorrevexNumericUpDown4.Value = Convert.ToInt32(value);
+								slot4NumericUpDown.Value = Convert.ToInt32(value);
 							}
 							break;
 					}
@@ -2331,14 +2331,14 @@ namespace LORREVEX.Forms
 							rValue++;
 							if (!query)
 							{
-								lorrevexComboBox5.SelectedIndex = Convert.ToInt32(value);
+								slot5ComboBox.SelectedIndex = Convert.ToInt32(value);
 							}
 							break;
 						case "LastRow":
 							rValue++;
 							if (!query)
 							{
-								lorrevexNumericUpDown5.Value = Convert.ToInt32(value);
+								slot5NumericUpDown.Value = Convert.ToInt32(value);
 							}
 							break;
 					}
@@ -2350,14 +2350,14 @@ namespace LORREVEX.Forms
 							rValue++;
 							if (!query)
 							{
-								lorrevexComboBox6.SelectedIndex = Convert.ToInt32(value);
+								slot6ComboBox.SelectedIndex = Convert.ToInt32(value);
 							}
 							break;
 						case "LastRow":
 							rValue++;
 							if (!query)
 							{
-								lorrevexNumericUpDown6.Value = Convert.ToInt32(value);
+								slot6NumericUpDown.Value = Convert.ToInt32(value);
 							}
 							break;
 					}
@@ -2369,14 +2369,14 @@ namespace LORREVEX.Forms
 							rValue++;
 							if (!query)
 							{
-								lorrevexComboBox7.SelectedIndex = Convert.ToInt32(value);
+								slot7ComboBox.SelectedIndex = Convert.ToInt32(value);
 							}
 							break;
 						case "LastRow":
 							rValue++;
 							if (!query)
 							{
-								lorrevexNumericUpDown7.Value = Convert.ToInt32(value);
+								slot7NumericUpDown.Value = Convert.ToInt32(value);
 							}
 							break;
 					}
@@ -2579,11 +2579,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexComboBox1SelectedIndexChanged(object sender, EventArgs e)
+		private void Slot1ComboBoxSelectedIndexChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMode[1] = lorrevexComboBox1.SelectedIndex;
+				generatorParameter.SlotMode[1] = slot1ComboBox.SelectedIndex;
 			}
 			catch (Exception exception)
 			{
@@ -2592,11 +2592,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexNumericUpDown1ValueChanged(object sender, EventArgs e)
+		private void Slot1NumericUpDownValueChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMaxLine[1] = (int)lorrevexNumericUpDown1.Value;
+				generatorParameter.SlotMaxLine[1] = (int)slot1NumericUpDown.Value;
 			}
 			catch (Exception exception)
 			{
@@ -2605,11 +2605,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexComboBox2SelectedIndexChanged(object sender, EventArgs e)
+		private void Slot2ComboBoxSelectedIndexChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMode[2] = lorrevexComboBox2.SelectedIndex;
+				generatorParameter.SlotMode[2] = slot2ComboBox.SelectedIndex;
 			}
 			catch (Exception exception)
 			{
@@ -2618,11 +2618,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexComboBox3SelectedIndexChanged(object sender, EventArgs e)
+		private void Slot3ComboBoxSelectedIndexChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMode[3] = lorrevexComboBox3.SelectedIndex;
+				generatorParameter.SlotMode[3] = slot3ComboBox.SelectedIndex;
 			}
 			catch (Exception exception)
 			{
@@ -2631,11 +2631,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexComboBox4SelectedIndexChanged(object sender, EventArgs e)
+		private void Slot4ComboBoxSelectedIndexChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMode[4] = lorrevexComboBox4.SelectedIndex;
+				generatorParameter.SlotMode[4] = slot4ComboBox.SelectedIndex;
 			}
 			catch (Exception exception)
 			{
@@ -2644,11 +2644,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexNumericUpDown2ValueChanged(object sender, EventArgs e)
+		private void Slot2NumericUpDownValueChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMaxLine[2] = (int)lorrevexNumericUpDown2.Value;
+				generatorParameter.SlotMaxLine[2] = (int)slot2NumericUpDown.Value;
 			}
 			catch (Exception exception)
 			{
@@ -2657,11 +2657,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexNumericUpDown3ValueChanged(object sender, EventArgs e)
+		private void Slot3NumericUpDownValueChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMaxLine[3] = (int)lorrevexNumericUpDown3.Value;
+				generatorParameter.SlotMaxLine[3] = (int)slot3NumericUpDown.Value;
 			}
 			catch (Exception exception)
 			{
@@ -2670,11 +2670,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexNumericUpDown4ValueChanged(object sender, EventArgs e)
+		private void Slot4NumericUpDownValueChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMaxLine[4] = (int)lorrevexNumericUpDown4.Value;
+				generatorParameter.SlotMaxLine[4] = (int)slot4NumericUpDown.Value;
 			}
 			catch (Exception exception)
 			{
@@ -2683,11 +2683,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexComboBox5SelectedIndexChanged(object sender, EventArgs e)
+		private void Slot5ComboBoxSelectedIndexChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMode[5] = lorrevexComboBox5.SelectedIndex;
+				generatorParameter.SlotMode[5] = slot5ComboBox.SelectedIndex;
 			}
 			catch (Exception exception)
 			{
@@ -2696,11 +2696,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexComboBox6SelectedIndexChanged(object sender, EventArgs e)
+		private void Slot6ComboBoxSelectedIndexChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMode[6] = lorrevexComboBox6.SelectedIndex;
+				generatorParameter.SlotMode[6] = slot6ComboBox.SelectedIndex;
 			}
 			catch (Exception exception)
 			{
@@ -2709,11 +2709,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexComboBox7SelectedIndexChanged(object sender, EventArgs e)
+		private void Slot7ComboBoxSelectedIndexChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMode[7] = lorrevexComboBox7.SelectedIndex;
+				generatorParameter.SlotMode[7] = slot7ComboBox.SelectedIndex;
 			}
 			catch (Exception exception)
 			{
@@ -2722,11 +2722,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexNumericUpDown5ValueChanged(object sender, EventArgs e)
+		private void Slot5NumericUpDownValueChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMaxLine[5] = (int)lorrevexNumericUpDown5.Value;
+				generatorParameter.SlotMaxLine[5] = (int)slot5NumericUpDown.Value;
 			}
 			catch (Exception exception)
 			{
@@ -2735,11 +2735,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexNumericUpDown6ValueChanged(object sender, EventArgs e)
+		private void Slot6NumericUpDownValueChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMaxLine[6] = (int)lorrevexNumericUpDown6.Value;
+				generatorParameter.SlotMaxLine[6] = (int)slot6NumericUpDown.Value;
 			}
 			catch (Exception exception)
 			{
@@ -2748,11 +2748,11 @@ namespace LORREVEX.Forms
 			}
 		}
 
-		private void LorrevexNumericUpDown7ValueChanged(object sender, EventArgs e)
+		private void Slot7NumericUpDownValueChanged(object sender, EventArgs e)
 		{
 			try
 			{
-				generatorParameter.SlotMaxLine[7] = (int)lorrevexNumericUpDown7.Value;
+				generatorParameter.SlotMaxLine[7] = (int)slot7NumericUpDown.Value;
 			}
 			catch (Exception exception)
 			{
