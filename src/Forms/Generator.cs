@@ -1476,7 +1476,7 @@ namespace LORREVEX.Forms
 		}
 
 		/// <summary>
-		/// Stores exactly one row: 720 BGRA bytes and 720 values each of Y, Cb and Cr.
+		/// Stores exactly one row: 720 BGRA pixels and 720 values each of Y, Cb and Cr.
 		/// CopyOptionsToBitmap repeats this row down the whole picture.
 		/// </summary>
 		private void CopyBitmapToOptions()
@@ -1548,7 +1548,7 @@ namespace LORREVEX.Forms
 			}
 			for (int i = 0; i < yValues.Length; i++)
 			{
-				yValues[i] = (short)512;
+				yValues[i] = 512;
 				cbValues[i] = 0;
 				crValues[i] = 0;
 			}
@@ -1597,13 +1597,11 @@ namespace LORREVEX.Forms
 				// The slots are configured before the start command and before the line content.
 				ActivateSlots();
 
-				string command = "6001";
-				byte mode = ModeIndex2Mode();
-				string mode1 = command + mode.ToString("X2");
+				string command = "6001" + ModeIndex2Mode().ToString("X2");
 
 				// Sends "6001" plus the two-digit hex output byte. Example: NTSC YPrPb gives
 				// "600141".
-				communication.Send(TraceLevel.Normal, new[] {mode1}, "Generator ein und Ausgang wählen", true, 2, 10, 100, true, true);
+				communication.Send(TraceLevel.Normal, new[] {command}, "Generator ein und Ausgang wählen", true, 2, 10, 100, true, true);
 
 				int runLength = 0;
 				short lastY0 = 0;
@@ -1684,23 +1682,23 @@ namespace LORREVEX.Forms
 		/// </summary>
 		private void ActivateSlot(int slot, int mode, int stopRow)
 		{
-			string mode2;
+			string command;
 			if ((mode >= 0) && (mode <= 2))
 			{
 				// Format is "62", a two-digit hex slot, a two-digit hex mode and a four-digit hex
 				// last row. The up-down maximum of 1023 keeps the row within four hex digits.
-				mode2 = "62" + slot.ToString("X2") + mode.ToString("X2") + stopRow.ToString("X4");
-				communication.Send(TraceLevel.Normal, new[] {mode2}, "Slot " + slot + " definieren", true, 2, 10, 100, true, true);
+				command = "62" + slot.ToString("X2") + mode.ToString("X2") + stopRow.ToString("X4");
+				communication.Send(TraceLevel.Normal, new[] {command}, "Slot " + slot + " definieren", true, 2, 10, 100, true, true);
 			}
 			else if (mode == 3)
 			{
-				mode2 = "62" + slot.ToString("X2") + "07" + stopRow.ToString("X4");
-				communication.Send(TraceLevel.Normal, new[] {mode2}, "Slot " + slot + " definieren", true, 2, 10, 100, true, true);
+				command = "62" + slot.ToString("X2") + "07" + stopRow.ToString("X4");
+				communication.Send(TraceLevel.Normal, new[] {command}, "Slot " + slot + " definieren", true, 2, 10, 100, true, true);
 			}
 			else
 			{
-				mode2 = "62" + slot.ToString("X2") + "000000";
-				communication.Send(TraceLevel.Normal, new[] {mode2}, "Slot " + slot + " deaktivieren", true, 2, 10, 100, true, true);
+				command = "62" + slot.ToString("X2") + "000000";
+				communication.Send(TraceLevel.Normal, new[] {command}, "Slot " + slot + " deaktivieren", true, 2, 10, 100, true, true);
 			}
 		}
 
@@ -1749,14 +1747,12 @@ namespace LORREVEX.Forms
 			// 0..1023 after the offset wraps instead of clamping. Example: Y0=512, Y1=512, Cb=Cr=0
 			// becomes cb0=cr0=512, giving 0x8008020200.
 			ulong rowContent = (ulong)(y0 & 1023) << 30 | (ulong)(y1 & 1023) << 20 | (ulong)(cb0 & 1023) << 10 | (ulong)(cr0 & 1023);
-			string command = "61";
 			// The hardware column is offset by 128 from picture column 0. Example: startColumn 10
 			// is sent as 0x008A.
-			int startCol = 128+startColumn;
 			// Command layout: "61", then a 4-digit hex start column, a 4-digit hex run length in
 			// pixels, and the 10-digit hex packed pixel pair.
-			string path = command + startCol.ToString("X4") + length.ToString("X4") + rowContent.ToString("X10");
-			communication.Send(TraceLevel.Streaming, new[] {path}, "Bildzeileninhalt definieren", true, 2, 10, 100, false, false);
+			string command = "61" + (128 + startColumn).ToString("X4") + length.ToString("X4") + rowContent.ToString("X10");
+			communication.Send(TraceLevel.Streaming, new[] {command}, "Bildzeileninhalt definieren", true, 2, 10, 100, false, false);
 		}
 
 		/// <summary>
@@ -1895,14 +1891,14 @@ namespace LORREVEX.Forms
 					}
 				}
 				dataDisplay.Data = new BigDouble(data);
-				dataDisplay.TimeViewMaximum = 720;
-				dataDisplay.TimeScaleMaximum = 720;
+				dataDisplay.TimeViewMaximum = ScreenWidth;
+				dataDisplay.TimeScaleMaximum = ScreenWidth;
 			}
 			else
 			{
 				dataDisplay.Data = new BigDouble(new double[3, 2]);
-				dataDisplay.TimeViewMaximum = 720;
-				dataDisplay.TimeScaleMaximum = 720;
+				dataDisplay.TimeViewMaximum = ScreenWidth;
+				dataDisplay.TimeScaleMaximum = ScreenWidth;
 			}
 		}
 
@@ -2126,7 +2122,7 @@ namespace LORREVEX.Forms
 				dataDisplay.AmplitudeViewMaximum = new[] { 1024.0, 512.0, 512.0 };
 			}
 			dataDisplay.TimeViewMinimum = 0;
-			dataDisplay.TimeViewMaximum = 720;
+			dataDisplay.TimeViewMaximum = ScreenWidth;
 		}
 
 		private void DataDisplayOnAutoScale(object sender, EventArgs e)
@@ -2546,11 +2542,9 @@ namespace LORREVEX.Forms
 		{
 			// Stop sends "6000" with the same output byte as start, so it needs a valid output
 			// selection too.
-			string command = "6000";
-			byte mode = ModeIndex2Mode();
-			string mode1 = command + mode.ToString("X2");
+			string command = "6000" + ModeIndex2Mode().ToString("X2");
 
-			communication.Send(TraceLevel.Normal, new[] {mode1}, "Generator aus", true, 2, 10, 100, true, true);
+			communication.Send(TraceLevel.Normal, new[] {command}, "Generator aus", true, 2, 10, 100, true, true);
 		}
 
 		private void Slot0ComboBoxSelectedIndexChanged(object sender, EventArgs e)
