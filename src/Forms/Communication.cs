@@ -20,7 +20,6 @@ namespace LORREVEX.Forms
         private readonly CommunicationOptions communicationOptions;
         private FtdiHardware port;
         private readonly object communicationLock = new object();
-        private bool io;
         private string writeMessageResponse = string.Empty;
         private string firmware = string.Empty;
 
@@ -100,9 +99,8 @@ namespace LORREVEX.Forms
                     }
                     port = new FtdiHardware(serialNumber, 1, 16384, 500, 1000, 3000, null);
                     port.Open();
-                    string descript = port.GetDescription();
                     // OnlyGenerator is set from the device description on each connect.
-                    OnlyGenerator = descript.Contains("Video Generator");
+                    OnlyGenerator = port.GetDescription().Contains("Video Generator");
                     InitLVDSAnalyzer();
                 }
                 catch
@@ -244,8 +242,8 @@ namespace LORREVEX.Forms
                                 message = part.Substring(0, 2);
                                 // Parts are tagged "Part0", "Part1" and so on, or "comment.Part0" when
                                 // a comment is given.
-                                string comment2 = (comment == string.Empty ? "Part" : comment + ".Part") + i;
-                                Logging(traceLevel, message, part.Substring(2), true, comment2, false);
+                                string partComment = (comment == string.Empty ? "Part" : comment + ".Part") + i;
+                                Logging(traceLevel, message, part.Substring(2), true, partComment, false);
                             }
                         }
                         // Every part is checked and logged before anything goes out. One invalid part
@@ -269,8 +267,8 @@ namespace LORREVEX.Forms
                             // part. Each reply must start with the two-character command it answers;
                             // case is ignored.
                             message = sendMessageItem.Substring(0, 2); //Erste zwei Zeichen entsprechen der gesendeten Message
-                            string comment2 = sendMessage.Length == 1 ? comment : (comment == string.Empty ? "Part" : comment + ".Part") + i;
-                            result[i] = Receive(traceLevel, comment2, true, false);
+                            string partComment = sendMessage.Length == 1 ? comment : (comment == string.Empty ? "Part" : comment + ".Part") + i;
+                            result[i] = Receive(traceLevel, partComment, true, false);
 
                             if (result[i].Length < 2)
                             {
@@ -342,7 +340,7 @@ namespace LORREVEX.Forms
                             {
                                 //Empfangenen String auswerten!
                                 string message = string.Empty;
-                                string Data = string.Empty;
+                                string data = string.Empty;
 
                                 // With ack set this blocks for a CR-terminated line even when
                                 // nothing is buffered yet. The status poll passes ack false and
@@ -359,13 +357,13 @@ namespace LORREVEX.Forms
                                 }
                                 if (response.Length >= 5)
                                 {
-                                    Data = response.Substring(4);
+                                    data = response.Substring(4);
                                 }
                                 if (message != string.Empty)
                                 {
-                                    Logging(traceLevel, message, Data, false, comment, false);
+                                    Logging(traceLevel, message, data, false, comment, false);
                                 }
-                                return (message + Data);
+                                return (message + data);
                             }
                         }
                     }
@@ -441,10 +439,10 @@ namespace LORREVEX.Forms
             DateTime now = DateTime.Now;
             string time = now.ToString("HH:mm:ss.f");
 
-            string a = string.Format("{0} >>> {1}", time, exception);
+            string line = string.Format("{0} >>> {1}", time, exception);
 
             //Eigentliche Ausgabe
-            AddLogLine(new TraceBoxMessage(a, System.Drawing.Color.Fuchsia));
+            AddLogLine(new TraceBoxMessage(line, System.Drawing.Color.Fuchsia));
         }
         private void AddMessageToLogTextBox(string message, bool send, string comment, bool messageErrorOrWarning)
         {
@@ -452,12 +450,12 @@ namespace LORREVEX.Forms
             string time = now.ToString("HH:mm:ss.f");
 
             string direction = send ? "Write" : "Read";
-            string a = Equals(comment, string.Empty) ?
+            string line = Equals(comment, string.Empty) ?
                 string.Format("{0} {1} {2}", time, direction, message) :
                 string.Format("{0} {1} {2} [{3}]", time, direction, message, comment);
 
             //Eigentliche Ausgabe
-            AddLogLine(new TraceBoxMessage(a,
+            AddLogLine(new TraceBoxMessage(line,
                 messageErrorOrWarning ? System.Drawing.Color.Brown :
                 send ? System.Drawing.Color.Green : System.Drawing.Color.Blue));
         }
@@ -732,8 +730,7 @@ namespace LORREVEX.Forms
             DialogResult res = openFileDialog.ShowDialog();
             if (res == DialogResult.OK)
             {
-                MessageHelper helper = new MessageHelper();
-                helper = (MessageHelper)OptionsBase.LoadFromFile(openFileDialog.FileName, helper.GetType());
+                MessageHelper helper = (MessageHelper)OptionsBase.LoadFromFile(openFileDialog.FileName, typeof(MessageHelper));
 
                 // Loaded messages replace the current list; they are not merged into it.
                 CommunicationOptions.Messages = helper.Messages;
@@ -801,7 +798,7 @@ namespace LORREVEX.Forms
 
         private delegate void LoggingDelegate(TraceLevel traceLevel, string message, string data, bool send, string comment, bool messageErrorOrWarning);
 
-        public bool OnlyGenerator { get => io; private set => io = value; }
+        public bool OnlyGenerator { get; private set; }
 
         public override int GetValue(string name, out string value, bool query, bool stored)
         {
