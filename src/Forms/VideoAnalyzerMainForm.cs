@@ -58,10 +58,10 @@ namespace LORREVEX.Forms
 		protected override void InitializeForms()
 		{
 			// This cast assumes the options object is a VideoAnalyzerOptionsData.
-			VideoAnalyzerOptionsData VideoAnalyzerOptions = (VideoAnalyzerOptionsData)Options;
+			VideoAnalyzerOptionsData videoAnalyzerOptions = (VideoAnalyzerOptionsData)Options;
 
 			// Create communication
-			Communication = new Communication(Logger, Trace, VideoAnalyzerOptions.CommunicationOptions);
+			Communication = new Communication(Logger, Trace, videoAnalyzerOptions.CommunicationOptions);
 			AddDockForm(Communication, communicationToolStripMenuItem);
 
 			// Create analyzer
@@ -69,12 +69,12 @@ namespace LORREVEX.Forms
       		    analyzerToolStripMenuItem.Enabled = false;
 			else
 			{
-		        Analyzer = new Analyzer(Logger, Trace, VideoAnalyzerOptions.AnalyzerParameter, Communication);
+		        Analyzer = new Analyzer(Logger, Trace, videoAnalyzerOptions.AnalyzerParameter, Communication);
 		        AddDockForm(Analyzer, analyzerToolStripMenuItem);
 			}
 
       		// Create generator forms
-      		Generator = new Generator(Logger, Trace, VideoAnalyzerOptions.GeneratorParameter, Communication);
+      		Generator = new Generator(Logger, Trace, videoAnalyzerOptions.GeneratorParameter, Communication);
       		AddDockForm(Generator, generatorToolStripMenuItem);
     }
 
@@ -106,7 +106,7 @@ namespace LORREVEX.Forms
         data.Add(XYZ[0]);
         // Four filler bytes, then 66 zero bytes that give the reply room for the 66 page bytes.
         data.AddRange(new byte[4]);
-        data.AddRange(new byte[66]);
+        data.AddRange(new byte[length]);
 
         EEPROMCommunication(data.ToArray(), result);
 
@@ -226,10 +226,10 @@ namespace LORREVEX.Forms
         {
             // The last chunk may be shorter. Its buffer is still 66 bytes, padded with zeros.
             int count = Math.Min(firmware.Count - pos, 66);
-            byte[] buffer1 = new byte[66];
+            byte[] buffer = new byte[66];
             int index = 0;
             for (int i = 0; i < count; i++)
-                buffer1[index++] = firmware[pos++];
+                buffer[index++] = firmware[pos++];
 
             int timeout = 0;
 
@@ -246,7 +246,7 @@ namespace LORREVEX.Forms
             // A page holds 264 bytes, written as four 66-byte chunks at addresses 0, 66, 132 and
             // 198. 198 is 0xC6, so the flush flag is set on a page's last chunk, and on the
             // firmware's last chunk, so a partial last page is programmed too.
-            WriteEEPROMPage(address, page, buffer1, address == 0xC6 || pos == firmware.Count);
+            WriteEEPROMPage(address, page, buffer, address == 0xC6 || pos == firmware.Count);
             // Polls until the status reads 0x94, for at most 100 tries with a 1 ms sleep between
             // them. Reaching 100 tries counts as a failed write.
             while ((ReadEEPROMStatus() != 0x94) && (++timeout < 100))
