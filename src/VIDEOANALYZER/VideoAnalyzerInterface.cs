@@ -205,16 +205,16 @@ namespace LORREVEX.VIDEOANALYZER
             System.GC.Collect();
         }
 
-        UInt32 cookieSimpleObj = 0;
+        UInt32 cookie = 0;
 
         void PreMessageLoop()
         {
-            Guid iidSimpleObj = new Guid(VideoAnalyzerComServerInterface.ClassId);
+            Guid classId = new Guid(VideoAnalyzerComServerInterface.ClassId);
             int hr;
 
             // Register some COM class factories.
-            hr = ComNative.CoRegisterClassObject(ref iidSimpleObj, new VideoAnalyzerComServerClassFactory(),
-                CLSCTX.LOCAL_SERVER, REGCLS.MULTIPLEUSE | REGCLS.SUSPENDED, out cookieSimpleObj);
+            hr = ComNative.CoRegisterClassObject(ref classId, new VideoAnalyzerComServerClassFactory(),
+                CLSCTX.LOCAL_SERVER, REGCLS.MULTIPLEUSE | REGCLS.SUSPENDED, out cookie);
             if (hr != 0)
                 throw new ApplicationException("CoRegisterClassObject failed w/err 0x" + hr.ToString("X"));
 
@@ -225,8 +225,8 @@ namespace LORREVEX.VIDEOANALYZER
             {
                 // The factory registered above is revoked before throwing, so a failed resume
                 // leaves no live registration behind.
-                if (cookieSimpleObj != 0)
-                    ComNative.CoRevokeClassObject(cookieSimpleObj);
+                if (cookie != 0)
+                    ComNative.CoRevokeClassObject(cookie);
 
                 throw new ApplicationException("CoResumeClassObjects failed w/err 0x" + hr.ToString("X"));
             }
@@ -254,8 +254,8 @@ namespace LORREVEX.VIDEOANALYZER
         void PostMessageLoop()
         {
             // Revoking first stops new clients from creating objects while the program shuts down.
-            if (cookieSimpleObj != 0)
-                ComNative.CoRevokeClassObject(cookieSimpleObj);
+            if (cookie != 0)
+                ComNative.CoRevokeClassObject(cookie);
 
             // Failures while closing are swallowed so the timer is still disposed and the thread
             // still waits below.
