@@ -3,7 +3,7 @@
 // CommunicationOptionsControl call. The devices present come from the environment variable
 // FTDI_DEVICES: entries "serial description" separated by ';' (unset: one "B.160.010.0001 Video
 // Analyzer"; empty: none). The device state (generator slots, custom row, flash) is kept per serial
-// number for the life of the process. See DESIGN.md section 5.
+// number for the life of the process.
 
 #region Using directives
 
