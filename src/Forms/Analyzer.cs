@@ -89,7 +89,7 @@ namespace LORREVEX.Forms
 		}
 
 		/// <summary>
-		/// Reads every row from the first to the last row; a first row above the last reads
+		/// Reads every row from the first to the last row; a first row after the last reads
 		/// nothing and keeps what was shown.
 		/// </summary>
 		private void Read()

@@ -164,7 +164,7 @@ namespace LORREVEX.Framework.Visualization
         #region Zoom and menu
 
         /// <summary>
-        /// Stored only: the display has no zoom input fields.
+        /// Does nothing: the display has no zoom input fields.
         /// </summary>
         public void SetZoomInputDecimalPlaces(int timeMinimum, int timeMaximum, int time, int amplitude)
         {
@@ -393,8 +393,8 @@ namespace LORREVEX.Framework.Visualization
         private void DrawScale(Graphics g, Rectangle r, int intervals, double v0, double v1, bool vertical)
         {
             int length = vertical ? r.Height : r.Width;
-            int label = vertical ? Font.Height : TextRenderer.MeasureText("00000", Font).Width;
-            int step = Math.Max(1, (int)Math.Ceiling(label * intervals / (double)length));
+            int labelLength = vertical ? Font.Height : TextRenderer.MeasureText("00000", Font).Width;
+            int step = Math.Max(1, (int)Math.Ceiling(labelLength * intervals / (double)length));
             for (int i = 0; i <= intervals; i += step)
             {
                 string text = (v0 + (v1 - v0) * i / intervals).ToString("0.##");
